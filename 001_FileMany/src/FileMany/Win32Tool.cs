@@ -300,6 +300,8 @@ namespace FileMany
         [DllImport("Win32Tool.dll")]
         public static extern void SelectHoldUpdateNew();
         [DllImport("Win32Tool.dll")]
+        public static extern void SelectHoldUpdateOld();
+        [DllImport("Win32Tool.dll")]
         public static extern void SelectHoldCreateOld();
         [DllImport("Win32Tool.dll")]
         public static extern void SelectHoldCreateNew();
@@ -416,6 +418,13 @@ namespace FileMany
         /// </summary>
         [DllImport("Win32Tool.dll")]
         public static extern void GetProgress(ref PROGRESS_INFO info);
+        [StructLayout(LayoutKind.Sequential)]
+        public struct PROGRESS_INFO
+        {
+            public Int32 folder, folderTotal, subFolderTotal, fileTotal;
+            public Int32 hashGroup, hashGroupTotal, binGroup, binGroupTotal;
+            public Int32 per, del, delTotal;
+        };
         [DllImport("Win32Tool.dll")]
         public static extern int DeleteAllRecycle();
         [DllImport("Win32Tool.dll")]

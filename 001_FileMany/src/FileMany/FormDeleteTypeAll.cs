@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FileMany
+{
+    /// <summary>
+    /// 削除方法の選択画面 (checked files): type 0 recycle, 1 normal, 2/3 safe delete algo 0/1, 4 move.
+    /// </summary>
+    public class FormDeleteTypeAll : Form
+    {
+        RadioButton[] _radios;
+
+        /// <summary>
+        /// 選ばれた削除方法
+        /// </summary>
+        public int type
+        {
+            get { return Array.FindIndex(_radios, r => r.Checked); }
+        }
+
+        /// <summary>
+        /// 初期化: the project's way is preselected.
+        /// </summary>
+        public FormDeleteTypeAll()
+        {
+            string[] texts = { "ごみ箱へ削除", "通常の削除", "完全削除 (ゼロで1回上書き)", "完全削除 (3回上書き)", "フォルダへ移動 (" + IniFile.project.DeleteMoveFolder + ")" };
+            _radios = new RadioButton[texts.Length];
+            for (int i = 0; i < texts.Length; i++)
+            {
+                _radios[i] = new RadioButton() { Text = texts[i], Location = new Point(24, 36 + i * 24), Size = new Size(420, 22), AutoEllipsis = true };
+            }
+            IniFile.ProjectIniInfo p = IniFile.project;
+            _radios[p.DeleteMove ? 4 : p.DeleteSafety ? (p.DeleteSafetyAlgo == 1 ? 3 : 2) : p.DeleteNormal ? 1 : 0].Checked = true;
+
+            Label label = new Label() { Text = "チェックしたファイルの削除方法", Location = new Point(12, 12), AutoSize = true };
+            Button buttonOK = new Button() { Text = "OK", Location = new Point(264, 164), Size = new Size(90, 26), DialogResult = DialogResult.OK };
+            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(360, 164), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Controls.Add(label);
+            Controls.AddRange(_radios);
+            Controls.AddRange(new Control[] { buttonOK, buttonCancel });
+
+            Text = "削除";
+            ClientSize = new Size(462, 202);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AcceptButton = buttonOK;
+            CancelButton = buttonCancel;
+        }
+    }
+}

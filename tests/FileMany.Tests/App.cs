@@ -1,0 +1,79 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FileMany;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FileMany.Tests
+{
+    /// <summary>
+    /// The main window as the program builds it, and its search run as BGWorkerSearch runs it.
+    /// </summary>
+    static class App
+    {
+        public static FormMain Form
+        {
+            get
+            {
+                if (FormMain._this == null || FormMain._this.IsDisposed)
+                {
+                    Settings.Default.NotShowConfirmMessage = true;
+                    FormMain._this = new FormMain();
+                }
+                return FormMain._this;
+            }
+        }
+
+        public static object Call(string method, params object[] args)
+        {
+            return typeof(FormMain).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+        }
+
+        public static object Field(string name)
+        {
+            return typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        /// <summary>
+        /// Searches the folder with the current project; returns the rows as "group:name" lines.
+        /// </summary>
+        public static string Search(string type, string folder)
+        {
+            FormMain._this = null;
+            IniFile.project.SearchType = type;
+            IniFile.project.Folders.Clear();
+            IniFile.project.Folders.Add(new IniFile.FolderInfo(true, folder, false, false, true));
+            Form.UpdateFolderDGV();
+            ((FileManager)Field("_fileMan"))._Initialize();
+            DoWorkEventArgs e = new DoWorkEventArgs(null);
+            Call("BGWorkerSearch_DoWork", null, e);
+            Assert.False(e.Cancel);
+            string rows = "";
+            for (int i = 0; i < Win32Tool.TotalFile(); i++)
+            {
+                string name = "";
+                Win32Tool.GetItemFullName(i, ref name);
+                rows += Win32Tool.GetGroup(i) + ":" + name.Substring(folder.Length + 1) + "\n";
+            }
+            return rows;
+        }
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fm" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static void Write(string dir, string name, string text)
+        {
+            string path = Path.Combine(dir, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+        }
+    }
+}

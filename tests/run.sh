@@ -1,0 +1,19 @@
+#!/bin/bash
+# Builds FileMany (with its native engine and stand-ins), the updater and the tests, runs the tests
+# under Xvfb and prints "N passed, N failed".
+set -o pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then
+  Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+  until xdpyinfo -display :97 >/dev/null 2>&1; do sleep 0.1; done
+  export DISPLAY=:97
+fi
+dotnet build 001_FileMany/FileMany.csproj -nologo -v q && dotnet build 002_FileManyUpdate/FileManyUpdate.csproj -nologo -v q || exit 1
+dotnet test tests/FileMany.Tests/FileMany.Tests.csproj -nologo 2>&1 | tee /tmp/filemany-test.log
+rc=$?
+line=$(grep -E 'Passed!|Failed!' /tmp/filemany-test.log | tail -1)
+passed=$(echo "$line" | sed -n 's/.*Passed: *\([0-9]*\).*/\1/p')
+failed=$(echo "$line" | sed -n 's/.*Failed: *\([0-9]*\),.*/\1/p')
+echo "${passed:-0} passed, ${failed:-0} failed"
+[ -n "$line" ] && exit $rc || exit 1
