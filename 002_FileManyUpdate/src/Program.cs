@@ -23,7 +23,7 @@ namespace FileManyUpdate
 
             // Wait until every FileMany process exits, polling twice a second, so its files can be
             // overwritten.
-            while (Process.GetProcessesByName("FileMany").Length > 0)
+            while (Process.GetProcessesByName("FileMany").Length > 0 || MonoProcessExists("FileMany.exe"))
             {
                 Thread.Sleep(500);
                 Application.DoEvents();
@@ -56,7 +56,29 @@ namespace FileManyUpdate
                 MessageBox.Show(ex.Message, "FileMany Update");
             }
 
-            Process.Start(path_source + "\\FileMany.exe");
+            Process.Start(Path.Combine(path_source, "FileMany.exe"));
+        }
+
+        /// <summary>
+        /// Under mono a program runs as "mono NAME.exe", which GetProcessesByName does not name; its
+        /// command line (/proc) does.
+        /// </summary>
+        static bool MonoProcessExists(string exe)
+        {
+            if (!Directory.Exists("/proc"))
+                return false;
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    if (File.ReadAllText(dir + "/cmdline").Split('\0').Any(arg => Path.GetFileName(arg.Replace('\\', '/')) == exe))
+                        return true;
+                }
+                catch (IOException)
+                {
+                }
+            }
+            return false;
         }
     }
 }

@@ -164,6 +164,26 @@ namespace FileMany
         }
 
         /// <summary>
+        /// Only the rename command edits a name: mono starts an edit at a press on a selected row.
+        /// </summary>
+        protected override void OnBeforeLabelEdit(LabelEditEventArgs e)
+        {
+            base.OnBeforeLabelEdit(e);
+            e.CancelEdit |= MouseButtons != MouseButtons.None;
+        }
+
+        /// <summary>
+        /// FormMain's toolTipFMListView describes the row under the mouse when it pops up.
+        /// </summary>
+        protected override void OnItemMouseHover(ListViewItemMouseHoverEventArgs e)
+        {
+            base.OnItemMouseHover(e);
+            ToolTip tip = FormMain._this.toolTipFMListView;
+            Point pt = PointToClient(MousePosition);
+            tip.Show(" ", this, pt.X + 16, pt.Y + 16, tip.AutoPopDelay);
+        }
+
+        /// <summary>
         /// Renames the file through Win32Tool; the row shows the name Win32Tool keeps.
         /// </summary>
         protected override void OnAfterLabelEdit(LabelEditEventArgs e)

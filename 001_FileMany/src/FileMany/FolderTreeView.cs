@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Drawing;
@@ -73,12 +74,49 @@ namespace FileMany
         }
 
         /// <summary>
-        /// Adds the node of a shadow drive file; its folders are not listed here.
+        /// Adds the node of a shadow drive file; its folders open from the record.
         /// </summary>
         public void AddShadowDrive(string fileName)
         {
-            TreeNode node = Nodes.Add(fileName, Path.GetFileNameWithoutExtension(fileName));
+            AddShadowNode(Nodes, fileName, Path.GetFileNameWithoutExtension(fileName), true);
+        }
+
+        private void AddShadowNode(TreeNodeCollection nodes, string name, string text, bool hasSubFolder)
+        {
+            TreeNode node = nodes.Add(name, text);
             node.Tag = "Shadow";
+            node.Checked = FormMain._this.IsHitDGVFolder(name);
+            if (hasSubFolder)
+            {
+                node.Nodes.Add("");
+            }
+        }
+
+        /// <summary>
+        /// The record lines (path, size, create time, update time, hash) of the files in a shadow drive
+        /// node's folder and below it, with paths relative to that folder; original is the folder it recorded.
+        /// </summary>
+        public static List<string[]> GetShadowFiles(TreeNode node, out string original)
+        {
+            TreeNode root = node;
+            while (root.Parent != null)
+            {
+                root = root.Parent;
+            }
+            string folder = node.Name.Substring(root.Name.Length).Trim('/');
+            string[] lines = File.ReadAllLines(root.Name);
+            original = Path.Combine(lines[0].Split('\t')[1], folder);
+            List<string[]> files = new List<string[]>();
+            foreach (string line in lines.Skip(1))
+            {
+                string[] cols = line.Split('\t');
+                if (folder.Length == 0 || cols[0].StartsWith(folder + "/"))
+                {
+                    cols[0] = cols[0].Substring(folder.Length).TrimStart('/');
+                    files.Add(cols);
+                }
+            }
+            return files;
         }
 
         /// <summary>
@@ -124,6 +162,16 @@ namespace FileMany
                     AddFolderNode(node.Nodes, node.Name + @"\" + share, share.ToString());
                 }
             }
+            else if (node.Tag != null)
+            {
+                List<string[]> files = GetShadowFiles(node, out _);
+                foreach (string sub in files.Where(c => c[0].Contains("/")).Select(c => c[0].Remove(c[0].IndexOf('/'))).Distinct()
+                    .OrderBy(s => s, StringComparer.OrdinalIgnoreCase))
+                {
+                    AddShadowNode(node.Nodes, node.Name + "/" + sub, sub,
+                        files.Exists(c => c[0].StartsWith(sub + "/") && c[0].IndexOf('/', sub.Length + 1) > 0));
+                }
+            }
             else
             {
                 try
@@ -162,6 +210,12 @@ namespace FileMany
                 FormMain._this.DeleteFolder(e.Node.Name);
             }
             UpdateTreeViewFromListBox();
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            FormMain._this.ShowFolder(e.Node);
         }
 
         /// <summary>

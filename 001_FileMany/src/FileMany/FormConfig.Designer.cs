@@ -530,7 +530,7 @@ namespace FileMany
             resources.ApplyResources(this.checkBoxSizeNoMax, "checkBoxSizeNoMax");
             this.checkBoxSizeNoMax.Name = "checkBoxSizeNoMax";
             this.checkBoxSizeNoMax.UseVisualStyleBackColor = true;
-            this.checkBoxSizeNoMax.CheckedChanged += new System.EventHandler(this._CheckedChanged);
+            this.checkBoxSizeNoMax.CheckedChanged += new System.EventHandler(this.checkBoxSizeNoMax_CheckedChanged);
             // 
             // checkBoxSize
             // 
@@ -539,7 +539,7 @@ namespace FileMany
             this.checkBoxSize.CheckState = System.Windows.Forms.CheckState.Checked;
             this.checkBoxSize.Name = "checkBoxSize";
             this.checkBoxSize.UseVisualStyleBackColor = true;
-            this.checkBoxSize.CheckedChanged += new System.EventHandler(this._CheckedChanged);
+            this.checkBoxSize.CheckedChanged += new System.EventHandler(this.checkBoxSize_CheckedChanged);
             // 
             // numericUpDownMax
             // 
@@ -859,9 +859,9 @@ namespace FileMany
             this.FMTreeExtNG.ShowLines = false;
             this.FMTreeExtNG.ShowPlusMinus = false;
             this.FMTreeExtNG.ShowRootLines = false;
-            this.FMTreeExtNG.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTree_AfterLabelEdit);
+            this.FMTreeExtNG.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTreeExt_AfterLabelEdit);
             this.FMTreeExtNG.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FMTreeExtNG_AfterSelect);
-            this.FMTreeExtNG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTree_KeyDown);
+            this.FMTreeExtNG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTreeExt_KeyDown);
             // 
             // FMTreeNotSearchWildCard
             // 
@@ -889,9 +889,9 @@ namespace FileMany
             this.FMTreeExt.ShowLines = false;
             this.FMTreeExt.ShowPlusMinus = false;
             this.FMTreeExt.ShowRootLines = false;
-            this.FMTreeExt.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTree_AfterLabelEdit);
+            this.FMTreeExt.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTreeExt_AfterLabelEdit);
             this.FMTreeExt.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FMTreeExt_AfterSelect);
-            this.FMTreeExt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTree_KeyDown);
+            this.FMTreeExt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTreeExt_KeyDown);
             // 
             // FMTreeSearchWildCard
             // 

@@ -425,7 +425,7 @@ namespace FileMany
 		{
 			new FormCreateShadowDrive(){
 				textBoxOriginal = {
-					Text = Env.ReplaceDesktop(treeView.SelectedNode.FullPath)
+					Text = Env.ReplaceDesktop(treeView.SelectedNode.Name)
 				}
 			}.ShowDialog();
 		}
@@ -642,17 +642,17 @@ namespace FileMany
 		}
 
 		/// <summary>
-		/// Returns the index of the first entry that contains another entry followed by "\\",
+		/// Returns the index of the first entry that contains another entry followed by "\\" (or "/"),
 		/// ignoring case, or -1 if none does. Example: for {"C:\\a", "C:\\a\\b"} it returns 1.
 		/// </summary>
 		private int GetDuplicateIndex(List<string> list)
 		{
 			foreach (string str in list) {
 
-				string target = str + "\\";
+				string target = str.Replace('/', '\\') + "\\";
 				int index = 0;
 				foreach (string str2 in list) {
-					if (str2.IndexOf(target, StringComparison.CurrentCultureIgnoreCase) >= 0) {
+					if (str2.Replace('/', '\\').IndexOf(target, StringComparison.CurrentCultureIgnoreCase) >= 0) {
 						return index;
 					}
 					index++;

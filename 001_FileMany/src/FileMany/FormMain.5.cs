@@ -907,6 +907,37 @@ namespace FileMany
             }
         }
 
+        /// <summary>
+        /// Shows the tree's selected folder in the address bar and the folder tab; a shadow drive's
+        /// folder lists its files from the record in listViewShadow, in the browser's place.
+        /// </summary>
+        public void ShowFolder(TreeNode node)
+        {
+            string folder = Env.ReplaceDesktop(node.Name);
+            bool shadow = node.Tag != null;
+            ComboBoxAddress.Text = folder;
+            tabPage4.Controls.Add(listViewShadow);
+            listViewShadow.Visible = shadow;
+            webBrowserFiler.Visible = !shadow;
+            if (!shadow)
+            {
+                webBrowserFiler.Navigate(folder);
+                return;
+            }
+            listViewShadow.Items.Clear();
+            string original;
+            foreach (string[] cols in FolderTreeView.GetShadowFiles(node, out original))
+            {
+                // Columns: name, create time, hash (its ID) and the path it had.
+                if (cols[0].IndexOf('/') < 0)
+                {
+                    listViewShadow.Items.Add(new ListViewItem(new string[] { cols[0],
+                        DateTimeOffset.FromUnixTimeSeconds(long.Parse(cols[2])).LocalDateTime.ToString("yyyy/MM/dd HH:mm:ss"),
+                        cols[4], original + "/" + cols[0] }));
+                }
+            }
+        }
+
         private void ComboBoxAddress_SelectedIndexChanged(object sender, EventArgs e)
         {
             SelectAddress(ComboBoxAddress.SelectedItem as string);

@@ -1005,7 +1005,7 @@ namespace FileMany
             // separator keeps "C:\ab" from matching "C:\a".
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if (((string)tempRow.Cells[1].Value).IndexOf(folder + @"\", StringComparison.CurrentCultureIgnoreCase) == 0)
+                if (((string)tempRow.Cells[1].Value).Replace('/', '\\').IndexOf(folder.Replace('/', '\\').TrimEnd('\\') + @"\", StringComparison.CurrentCultureIgnoreCase) == 0)
                 {
                     delList.Add(iSearch);
                 }
@@ -1087,11 +1087,11 @@ namespace FileMany
         {
             // True when any listed folder has this path with a separator after it anywhere in its
             // text. The match is case-sensitive.
-            string tempFolder = folder.Replace(@":\\", @":\") + @"\";
+            string tempFolder = folder.Replace(@":\\", @":\").Replace('/', '\\').TrimEnd('\\') + @"\";
 
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if (((string)tempRow.Cells[1].Value).IndexOf(tempFolder) >= 0)
+                if (((string)tempRow.Cells[1].Value).Replace('/', '\\').IndexOf(tempFolder) >= 0)
                 {
                     return true;
                 }

@@ -30,7 +30,8 @@ namespace FileMany
         }
 
         /// <summary>
-        /// The entries of PreviewExtPattern (".jpg|.png|", "*.jpg" also read); normalized gives them as ".jpg", lower case
+        /// The entries of PreviewExtPattern (".jpg|.png|", "*.jpg" also read); normalized gives them as ".jpg", lower case,
+        /// with the extensions the Susie plug-ins read
         /// </summary>
         public List<string> GetPreviewExtList(bool normalized)
         {
@@ -38,6 +39,10 @@ namespace FileMany
             foreach (string s in PreviewExtPattern.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 list.Add(normalized ? "." + s.Trim().Replace("*", "").Replace(".", "").ToLowerInvariant() : s.Trim());
+            }
+            if (normalized)
+            {
+                list.AddRange(SusiePlugin.Exts.ConvertAll(e => e.ToLowerInvariant()));
             }
             return list;
         }

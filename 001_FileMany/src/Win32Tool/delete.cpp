@@ -159,7 +159,7 @@ W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int3
 	std::string dest = normPath(moveFolder);
 	std::vector<int> todo;
 	for (int i : g.view)
-		if (g.rows[i].checked && !g.rows[i].locked)
+		if (g.rows[i].checked && !g.rows[i].locked && !g.rows[i].shadow)
 			todo.push_back(i);
 	g.progress.del = 0;
 	g.progress.delTotal = int32_t(todo.size());

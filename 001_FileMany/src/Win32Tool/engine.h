@@ -58,6 +58,7 @@ struct Item
 	int group = 0;			// group number (1-based) once the item is a row
 	bool checked = false, locked = false;
 	float rate = 0;			// near-image similarity to the group's first picture (0..1)
+	bool shadow = false;		// read from a shadow drive record: no file on disk to read or delete
 
 	std::string name() const;	// file name
 	std::string folder() const;	// parent folder ("/" for a file at the root)
@@ -137,6 +138,10 @@ Totals totals();
 // Hash cache
 void useHashAlgo(int alg, int base);	// ChangeHashAlgo's work
 void dropHashCache();			// forgets the cache without saving it
+std::string fileHash(const std::string& path);	// hex hash of a whole file with the current algorithm, "" when unreadable
+
+// Shadow drives: the files that the record holds for dir, a path below the record file; false when dir lies in none.
+bool readShadow(const std::string& dir, bool subfolder, std::vector<Item>& items);
 
 // Exports defined by E1 (engine.cpp, search.cpp, hash.cpp, rows.cpp):
 //   PutLog StartLog StopLog Finish ClearAllData Initialize SetHashParam SetSearchFileName SetNotSearchFileName

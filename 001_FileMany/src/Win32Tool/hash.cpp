@@ -132,9 +132,17 @@ static std::string digestHex(const std::string& path, int64_t offset, int64_t le
 	return hex;
 }
 
+std::string fileHash(const std::string& path)
+{
+	struct stat st;
+	return stat(path.c_str(), &st) == 0 ? digestHex(path, 0, st.st_size) : "";
+}
+
 // Hash (hex) of kind k of the bytes [offset, offset+len) of a file, through the cache; a JPEG's picture data is not cached.
 static std::string hashOf(int k, const Found& f, int64_t offset, int64_t len)
 {
+	if (f.item.shadow)
+		return f.item.hash;
 	if (f.offset != 0)
 		return digestHex(f.item.path, offset, len);
 	auto it = caches[k].find(f.item.path);
@@ -217,7 +225,9 @@ W32EXPORT void CheckHash()
 		{
 			std::vector<std::vector<int>> parts{grp};
 			int64_t n = g.hashSize;
-			if (n > 0 && g.files[grp[0]].length >= int64_t(g.hashMinSize) && g.files[grp[0]].length > n)
+			// A shadow drive's file has only its full hash.
+			if (n > 0 && g.files[grp[0]].length >= int64_t(g.hashMinSize) && g.files[grp[0]].length > n &&
+				std::none_of(grp.begin(), grp.end(), [](int i) { return g.files[i].item.shadow; }))
 			{
 				parts = split(parts, [n](const Found& f) { return hashOf(1, f, f.offset, n); });
 				parts = split(parts, [n](const Found& f) { return hashOf(2, f, f.offset + f.length - n, n); });

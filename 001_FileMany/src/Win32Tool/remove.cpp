@@ -61,7 +61,7 @@ W32EXPORT void RemoveLower(int32_t index)
 W32EXPORT void RemoveFolderAll(int32_t index)
 {
 	if (Item* it = row(index))
-		removeWhere([f = it->folder()](const Item& x) { return x.folder() == f; });
+		removeWhere([f = it->folder()](const Item& x) { return under(f, x.path); });
 }
 
 W32EXPORT void RemoveDriveAll(int32_t index)

@@ -112,6 +112,7 @@ static bool takeFile(const std::string& name, const struct statx& st)
 		(o.ignoreSizeZero && size == 0) ||
 		(!o.ignoreSize && (size < o.sizeMin || (!o.sizeNoMax && size > o.sizeMax))) ||
 		(o.extAny && !inList(g.extAny, ext)) || (o.extAnyNG && inList(g.extNG, ext)) ||
+		(o.searchType == 5 && !inList(g.previewExts, '.' + ext)) ||
 		(!g.searchNames.empty() && !matchWild(g.searchNames, name)) || matchWild(g.notSearchNames, name) ||
 		(o.dateTimeCreateStartEnable && created < toTime(o.dateTimeCreateStart)) ||
 		(o.dateTimeCreateEndEnable && created > toTime(o.dateTimeCreateEnd)) ||
@@ -204,6 +205,24 @@ W32EXPORT int32_t SearchDirectory(const char16_t* filename, int32_t subfolder, i
 		return 0;
 	if (ignoredFolder(dir))
 		return 1;
+	std::vector<Item> shadow;
+	if (readShadow(dir, subfolder != 0, shadow))
+	{
+		for (Item& it : shadow)
+		{
+			// The record's size and dates go through the same filters as a file on disk.
+			struct statx sx{};
+			sx.stx_mode = S_IFREG | S_IWUSR;
+			sx.stx_nlink = 1;
+			sx.stx_size = it.size;
+			sx.stx_mask = STATX_BTIME;
+			sx.stx_btime.tv_sec = it.ctime;
+			sx.stx_mtime.tv_sec = it.mtime;
+			if (!presearch && !ignoredFolder(it.folder()) && takeFile(it.name(), sx))
+				g.files.push_back({it});
+		}
+		return 1;
+	}
 	return statPath(dir, st, link) && S_ISDIR(st.stx_mode) && walk(w, dir, subfolder != 0, st) && !g.cancel;
 }
 
@@ -279,9 +298,11 @@ W32EXPORT void CheckSize()
 	});
 }
 
-// Byte compare of two files' ranges; per follows the bytes done.
+// Byte compare of two files' ranges; per follows the bytes done. A shadow drive's file has no bytes: its hash counts.
 static bool sameBytes(const Found& a, const Found& b)
 {
+	if (a.item.shadow || b.item.shadow)
+		return !a.item.hash.empty() && a.item.hash == b.item.hash;
 	int fa = open(a.item.path.c_str(), O_RDONLY), fb = open(b.item.path.c_str(), O_RDONLY);
 	bool same = fa >= 0 && fb >= 0;
 	std::vector<char> ba(1 << 20), bb(1 << 20);

@@ -180,7 +180,7 @@ W32EXPORT void SelectGroupReverse(int32_t index)
 static void checkFolder(int index, bool check)
 {
 	if (Item* it = row(index))
-		checkWhere([f = it->folder()](const Item& x) { return x.folder() == f; }, check);
+		checkWhere([f = it->folder()](const Item& x) { return under(f, x.path); }, check);
 }
 
 W32EXPORT void SelectFolderAll(int32_t index)
@@ -268,7 +268,7 @@ W32EXPORT void LockGroupAll(int32_t index, int32_t lock)
 W32EXPORT void LockFolderAll(int32_t index, int32_t lock)
 {
 	if (Item* it = row(index))
-		lockWhere([f = it->folder()](const Item& x) { return x.folder() == f; }, lock);
+		lockWhere([f = it->folder()](const Item& x) { return under(f, x.path); }, lock);
 }
 
 W32EXPORT void LockDriveAll(int32_t index, int32_t lock)
