@@ -117,6 +117,8 @@ namespace FileMany
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            // Only the rename command edits a name; mono starts an edit at a press on a selected row.
+            LabelEdit = false;
             base.OnMouseDown(e);
             ListViewItem item = GetItemAt(e.X, e.Y);
             if (e.Button == MouseButtons.Left && e.Clicks == 1 && item != null && e.X < item.Bounds.Left + CheckWidth)
@@ -161,15 +163,6 @@ namespace FileMany
             SelectedIndices.Clear();
             Invalidate();
             FormMain._this.UpdatePreview(0);
-        }
-
-        /// <summary>
-        /// Only the rename command edits a name: mono starts an edit at a press on a selected row.
-        /// </summary>
-        protected override void OnBeforeLabelEdit(LabelEditEventArgs e)
-        {
-            base.OnBeforeLabelEdit(e);
-            e.CancelEdit |= MouseButtons != MouseButtons.None;
         }
 
         /// <summary>

@@ -265,6 +265,7 @@ namespace FileMany
         /// </summary>
         private void FormMain_Shown(object sender, EventArgs e)
         {
+            if( _commandline.Hide == true ) { Hide(); }
             SetTitle();
             ShowWait( "Loading", false, false, false );
 

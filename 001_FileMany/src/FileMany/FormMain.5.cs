@@ -114,6 +114,7 @@ namespace FileMany
             Win32Tool.Filter(true);
             fmListView.ResetItems();
             PutTotalSize();
+            UpdatePreview(0);
             LabelFilter.Text = "Filter [ " + exts + " " + string.Join(" ", texts) + " " + textBoxFilterSize.Text + " ]";
         }
 
@@ -127,6 +128,7 @@ namespace FileMany
             Win32Tool.Filter(false);
             fmListView.ResetItems();
             PutTotalSize();
+            UpdatePreview(0);
             LabelFilter.Text = "";
         }
 
@@ -442,6 +444,7 @@ namespace FileMany
             int index = fmListView.GetFocusIndex();
             if (index >= 0)
             {
+                fmListView.LabelEdit = true;
                 fmListView.Items[index].BeginEdit();
             }
         }

@@ -219,7 +219,10 @@ W32EXPORT int32_t SearchDirectory(const char16_t* filename, int32_t subfolder, i
 			sx.stx_btime.tv_sec = it.ctime;
 			sx.stx_mtime.tv_sec = it.mtime;
 			if (!presearch && !ignoredFolder(it.folder()) && takeFile(it.name(), sx))
+			{
 				g.files.push_back({it});
+				g.progress.fileTotal++;
+			}
 		}
 		return 1;
 	}
