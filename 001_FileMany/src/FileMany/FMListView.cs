@@ -119,6 +119,8 @@ namespace FileMany
         {
             // Only the rename command edits a name; mono starts an edit at a press on a selected row.
             LabelEdit = false;
+            // mono leaves the keyboard focus where it was.
+            Focus();
             base.OnMouseDown(e);
             ListViewItem item = GetItemAt(e.X, e.Y);
             if (e.Button == MouseButtons.Left && e.Clicks == 1 && item != null && e.X < item.Bounds.Left + CheckWidth)

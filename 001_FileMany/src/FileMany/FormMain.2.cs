@@ -154,6 +154,10 @@ namespace FileMany
 					dgv.Rows[e.RowIndex].Selected = true;
 				}
 				contextMenuStripListBox.Show(Control.MousePosition);
+			} else {
+				// Mono raises no CurrentCellDirtyStateChanged for a check box click: ending the
+				// edit lets CellValueChanged save it at once.
+				((DataGridView)sender).EndEdit();
 			}
 		}
 

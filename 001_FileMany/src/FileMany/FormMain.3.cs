@@ -306,7 +306,7 @@ namespace FileMany
             if( _commandline.Enable == true && SelectProject( _commandline.Project ) == true ) {
                 CloseWait();
                 DoSearch();
-            }
+            } else { _commandline.Enable = false; _commandline.Exit = false; }
         }
         private void SetTitle( string @add = "" )
         {
