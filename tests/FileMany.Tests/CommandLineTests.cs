@@ -36,8 +36,8 @@ namespace FileMany.Tests
 
             // Switches match in any case and the empty entry of the folder list is dropped: both groups are found.
             Assert.Equal(4, File.ReadAllLines(dir + "/out.fmo").Count(l => l.Contains(dir)));
-            Assert.Single(new[] { "p/x.txt", "p/sub/x.txt" }.Where(f => File.Exists(Path.Combine(dir, f))));
-            Assert.Single(new[] { "a/y.txt", "b/y.txt" }.Where(f => File.Exists(Path.Combine(dir, f))));
+            Assert.Single(new[] { "p/x.txt", "p/sub/x.txt" }, f => File.Exists(Path.Combine(dir, f)));
+            Assert.Single(new[] { "a/y.txt", "b/y.txt" }, f => File.Exists(Path.Combine(dir, f)));
         }
 
         [Fact]

@@ -200,6 +200,7 @@ namespace FileMany
                         if( MessageBox.Show( string.Format( Resource.MoveFolderQ, IniFile.project.DeleteMoveFolder ), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2 ) != DialogResult.OK ) { return; }
                         break;
                 }
+                UpdateControl();
                 RunDelete();
             }
         }
@@ -255,6 +256,8 @@ namespace FileMany
             Application.DoEvents();
 
             ConsoleLog.StartConsole();
+            _timeStart = DateTime.Now;
+            timerLog.Start();
             BGWorkerDelete.RunWorkerAsync();
 
         }
@@ -515,6 +518,7 @@ namespace FileMany
         /// </summary>
         private void BGWorkerDelete_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
         {
+            timerLog.Stop();
             ShowWait( Resource.DeletedUpdate, true, false, false );
             fmListView.ResetItems();
             fmExtFilter.ResetItems();

@@ -143,7 +143,7 @@ W32EXPORT int32_t CheckLost()
 			top = k;
 			all = true;
 		}
-		all = all && it.checked;
+		all = all && it.checked && !matchWild(g.deleteNames, it.name());
 		if (all && (k + 1 == g.view.size() || g.rows[g.view[k + 1]].group != it.group))
 			return int32_t(top);
 	}
@@ -151,7 +151,8 @@ W32EXPORT int32_t CheckLost()
 }
 
 // Deletes (or moves) each checked, unlocked shown file the chosen way (type: the safe delete's algorithm), drops
-// its row, and with bDeleteEmptyFolder the folders it leaves empty; returns the count done.
+// its row, and with bDeleteEmptyFolder the folders it leaves empty; returns the count done. Files whose names match
+// SetDeleteWildCard's list are never deleted.
 W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int32_t type, int32_t bMove,
 	const char16_t* moveFolder, int32_t bDeleteEmptyFolder)
 {
@@ -159,7 +160,7 @@ W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int3
 	std::string dest = normPath(moveFolder);
 	std::vector<int> todo;
 	for (int i : g.view)
-		if (g.rows[i].checked && !g.rows[i].locked && !g.rows[i].shadow)
+		if (g.rows[i].checked && !g.rows[i].locked && !g.rows[i].shadow && !matchWild(g.deleteNames, g.rows[i].name()))
 			todo.push_back(i);
 	g.progress.del = 0;
 	g.progress.delTotal = int32_t(todo.size());
