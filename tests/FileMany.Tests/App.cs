@@ -43,6 +43,7 @@ namespace FileMany.Tests
         /// </summary>
         public static string Search(string type, string folder)
         {
+            if (FormMain._this != null) { FormMain._this.Dispose(); }
             FormMain._this = null;
             IniFile.project.SearchType = type;
             IniFile.project.Folders.Clear();

@@ -78,7 +78,7 @@ namespace FileMany
             this.DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(FMExtFilter_DrawColumnHeader);
             this.DrawSubItem += new DrawListViewSubItemEventHandler(FMExtFilter_DrawSubItem);
 
-            this.MouseClick += new MouseEventHandler(FMExtFilter_MouseClick);
+            this.MouseDown += new MouseEventHandler(FMExtFilter_MouseClick);
             this.MouseDoubleClick += new MouseEventHandler(FMExtFilter_MouseDoubleClick);
 
             this.ColumnWidthChanging += new ColumnWidthChangingEventHandler(FMExtFilter_ColumnWidthChanging);

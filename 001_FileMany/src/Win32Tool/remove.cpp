@@ -16,6 +16,7 @@ void dropRows(const std::vector<bool>& drop)
 		if (!drop[i] && left[g.rows[i].group] > 1)
 			rows.push_back(std::move(g.rows[i]));
 	g.rows.swap(rows);
+	g.dupFolders.clear();
 	rebuildView();
 }
 

@@ -1,0 +1,105 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Xunit;
+
+namespace FileMany.Tests
+{
+    /// <summary>
+    /// The search folder list, and shadow drives: their record and a search over them
+    /// </summary>
+    public class FolderTests
+    {
+        /// <summary>
+        /// Searches the folders (paths below root) with the current project; returns the rows as "group:path" lines.
+        /// </summary>
+        static string Search(string type, string root, params string[] folders)
+        {
+            FormMain._this = null;
+            IniFile.project.SearchType = type;
+            IniFile.project.Folders = folders.Select(f => new IniFile.FolderInfo(true, Path.Combine(root, f), false, false, true)).ToList();
+            App.Form.UpdateFolderDGV();
+            ((FileManager)App.Field("_fileMan"))._Initialize();
+            App.Call("BGWorkerSearch_DoWork", null, new DoWorkEventArgs(null));
+            string rows = "";
+            for (int i = 0; i < Win32Tool.TotalFile(); i++)
+            {
+                string name = "";
+                Win32Tool.GetItemFullName(i, ref name);
+                rows += Win32Tool.GetGroup(i) + ":" + name.Substring(root.Length + 1) + "\n";
+            }
+            return rows;
+        }
+
+        static string Project()
+        {
+            IniFile.project.ResetProject();
+            IniFile.project.SearchSize = true;
+            App.Call("ChangeHashAlgo");
+            return App.NewFolder();
+        }
+
+        [Fact]
+        public void AddFolderFoldsTheFoldersBelowItAndItsParentsShowGrey()
+        {
+            string dir = Project();
+            IniFile.project.Folders.Clear();
+            App.Form.UpdateFolderDGV();
+            App.Form.AddFolder(dir + "/a/b");
+            App.Form.AddFolder(dir + "/ab");
+            App.Form.AddFolder(dir + "/a");
+            Assert.Equal(new[] { dir + "/ab", dir + "/a" }, IniFile.project.Folders.Select(f => f.Folder));
+            Assert.True(App.Form.IsGrayFolder(dir));
+            Assert.False(App.Form.IsGrayFolder(dir + "/a"));
+        }
+
+        [Fact]
+        public void NestedSearchFoldersAreSearchedOnce()
+        {
+            string dir = Project();
+            App.Write(dir, "sub/x.txt", "only one");
+            Assert.Equal("", Search("hash", dir, "", "sub"));
+        }
+
+        [Fact]
+        public void ShadowDriveRecordsEachFileWithTheProjectsHash()
+        {
+            string dir = Project();
+            IniFile.project.SearchHashAlg = 32772;
+            App.Call("ChangeHashAlgo");
+            App.Write(dir, "pics/sub/b.txt", "bbbb");
+            string file = Path.Combine(dir, "pics.fms");
+            Win32Tool.CreateShadowDrive(Path.Combine(dir, "pics"), file);
+
+            string[] lines = File.ReadAllLines(file);
+            string path = Path.Combine(dir, "pics/sub/b.txt");
+            string sha1 = string.Concat(SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes("bbbb")).Select(b => b.ToString("x2")));
+            long mtime = new DateTimeOffset(File.GetLastWriteTimeUtc(path)).ToUnixTimeSeconds();
+            Assert.Equal("FileMany shadow drive\t" + dir + "/pics", lines[0]);
+            Assert.Matches("^sub/b.txt\t4\t[0-9]+\t" + mtime + "\t" + sha1 + "$", lines[1]);
+        }
+
+        [Theory]
+        [InlineData("hash")]
+        [InlineData("bin_hash")]
+        public void ShadowDriveFolderFindsItsCopiesOnDiskAndItsRowsAreNotDeleted(string type)
+        {
+            string dir = Project();
+            App.Write(dir, "pics/a.txt", "aaaa");
+            App.Write(dir, "pics/sub/b.txt", "bbbb");
+            App.Write(dir, "pics/sub/c.txt", "cccc");
+            Win32Tool.CreateShadowDrive(Path.Combine(dir, "pics"), Path.Combine(dir, "pics.fms"));
+            Directory.Delete(Path.Combine(dir, "pics"), true);
+            App.Write(dir, "copy/a.txt", "aaaa");
+            App.Write(dir, "copy/b.txt", "bbbb");
+
+            Assert.Equal("1:copy/b.txt\n1:pics.fms/sub/b.txt\n", Search(type, dir, "pics.fms/sub", "copy"));
+            Win32Tool.SelectAll();
+            Assert.Equal(1, Win32Tool.DeleteAll(false, true, false, 0, false, "", false));
+            Assert.False(File.Exists(Path.Combine(dir, "copy/b.txt")));
+        }
+    }
+}
