@@ -39,15 +39,19 @@ namespace FileMany.Tests
         }
 
         /// <summary>
-        /// Searches the folder with the current project; returns the rows as "group:name" lines.
+        /// Searches the folder (or the given folders below it) with the current project; returns the rows as
+        /// "group:path below the folder" lines.
         /// </summary>
-        public static string Search(string type, string folder)
+        public static string Search(string type, string folder, params string[] folders)
         {
             if (FormMain._this != null) { FormMain._this.Dispose(); }
             FormMain._this = null;
             IniFile.project.SearchType = type;
             IniFile.project.Folders.Clear();
-            IniFile.project.Folders.Add(new IniFile.FolderInfo(true, folder, false, false, true));
+            foreach (string f in folders.Length > 0 ? folders : new[] { "" })
+            {
+                IniFile.project.Folders.Add(new IniFile.FolderInfo(true, Path.Combine(folder, f), false, false, true));
+            }
             Form.UpdateFolderDGV();
             ((FileManager)Field("_fileMan"))._Initialize();
             DoWorkEventArgs e = new DoWorkEventArgs(null);

@@ -13,27 +13,6 @@ namespace FileMany.Tests
     /// </summary>
     public class FolderTests
     {
-        /// <summary>
-        /// Searches the folders (paths below root) with the current project; returns the rows as "group:path" lines.
-        /// </summary>
-        static string Search(string type, string root, params string[] folders)
-        {
-            FormMain._this = null;
-            IniFile.project.SearchType = type;
-            IniFile.project.Folders = folders.Select(f => new IniFile.FolderInfo(true, Path.Combine(root, f), false, false, true)).ToList();
-            App.Form.UpdateFolderDGV();
-            ((FileManager)App.Field("_fileMan"))._Initialize();
-            App.Call("BGWorkerSearch_DoWork", null, new DoWorkEventArgs(null));
-            string rows = "";
-            for (int i = 0; i < Win32Tool.TotalFile(); i++)
-            {
-                string name = "";
-                Win32Tool.GetItemFullName(i, ref name);
-                rows += Win32Tool.GetGroup(i) + ":" + name.Substring(root.Length + 1) + "\n";
-            }
-            return rows;
-        }
-
         static string Project()
         {
             IniFile.project.ResetProject();
@@ -61,7 +40,7 @@ namespace FileMany.Tests
         {
             string dir = Project();
             App.Write(dir, "sub/x.txt", "only one");
-            Assert.Equal("", Search("hash", dir, "", "sub"));
+            Assert.Equal("", App.Search("hash", dir, "", "sub"));
         }
 
         [Fact]
@@ -96,7 +75,7 @@ namespace FileMany.Tests
             App.Write(dir, "copy/a.txt", "aaaa");
             App.Write(dir, "copy/b.txt", "bbbb");
 
-            Assert.Equal("1:copy/b.txt\n1:pics.fms/sub/b.txt\n", Search(type, dir, "pics.fms/sub", "copy"));
+            Assert.Equal("1:copy/b.txt\n1:pics.fms/sub/b.txt\n", App.Search(type, dir, "pics.fms/sub", "copy"));
             Win32Tool.SelectAll();
             Assert.Equal(1, Win32Tool.DeleteAll(false, true, false, 0, false, "", false));
             Assert.False(File.Exists(Path.Combine(dir, "copy/b.txt")));

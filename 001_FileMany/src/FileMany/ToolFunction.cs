@@ -437,7 +437,7 @@ namespace FileMany
 		static public bool ShowPrevProcess()
 		{
 			System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess(); 
-			System.Diagnostics.Process[] ps = System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName); 
+			System.Diagnostics.Process[] ps = Array.FindAll(System.Diagnostics.Process.GetProcesses(), p => IsProcessOf(p, currentProcess.ProcessName));
 			int current = currentProcess.Id;
 			foreach (System.Diagnostics.Process p in ps)
 			{
@@ -449,6 +449,19 @@ namespace FileMany
 				}
 			}
 			return false;
+		}
+
+		// Under mono every program runs as "mono NAME.exe": its name is read from the command line
+		static bool IsProcessOf(System.Diagnostics.Process p, string name)
+		{
+			try
+			{
+				return p.ProcessName == name || Array.Exists(File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'), a => Path.GetFileNameWithoutExtension(a) == name);
+			}
+			catch
+			{
+				return false;
+			}
 		}
 
 		// サイズ文字列作成

@@ -88,7 +88,7 @@ W32EXPORT void RefreshItem()
 	std::vector<bool> drop(g.rows.size());
 	struct stat st;
 	for (size_t i = 0; i < g.rows.size(); i++)
-		drop[i] = lstat(g.rows[i].path.c_str(), &st) != 0;
+		drop[i] = !g.rows[i].shadow && lstat(g.rows[i].path.c_str(), &st) != 0;
 	dropRows(drop);
 }
 
