@@ -456,7 +456,7 @@ namespace FileMany
 		{
 			try
 			{
-				return p.ProcessName == name || Array.Exists(File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'), a => Path.GetFileNameWithoutExtension(a) == name);
+				return p.ProcessName == name || p.ProcessName.StartsWith("mono") && Array.Exists(File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'), a => Path.GetFileNameWithoutExtension(a) == name);
 			}
 			catch
 			{
