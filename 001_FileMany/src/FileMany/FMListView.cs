@@ -47,13 +47,13 @@ namespace FileMany
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             // The order of Win32Tool.GetItem's columns; SetData adds the similarity for nearimage.
-            Columns.Add("ファイル名", 200);
-            Columns.Add("フォルダ", 300);
-            Columns.Add("サイズ", 90, HorizontalAlignment.Right);
-            Columns.Add("更新日時", 130);
-            Columns.Add("作成日時", 130);
-            Columns.Add("ハッシュ", 200);
-            Columns.Add("グループ", 60, HorizontalAlignment.Right);
+            Columns.Add(Resource.ColumnFileName, 200);
+            Columns.Add(Resource.ColumnFolder, 300);
+            Columns.Add(Resource.ColumnSize, 90, HorizontalAlignment.Right);
+            Columns.Add(Resource.ColumnUpdate, 130);
+            Columns.Add(Resource.ColumnCreate, 130);
+            Columns.Add(Resource.ColumnHash, 200);
+            Columns.Add(Resource.ColumnGroup, 60, HorizontalAlignment.Right);
         }
 
         protected override void OnRetrieveVirtualItem(RetrieveVirtualItemEventArgs e)
@@ -285,7 +285,7 @@ namespace FileMany
             bool near = IniFile.project.SearchType == "nearimage";
             if (near && Columns.Count == 7)
             {
-                Columns.Add("類似度", 70, HorizontalAlignment.Right);
+                Columns.Add(Resource.ColumnRate, 70, HorizontalAlignment.Right);
             }
             else if (!near && Columns.Count == 8)
             {
