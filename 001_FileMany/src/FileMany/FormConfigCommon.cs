@@ -24,58 +24,58 @@ namespace FileMany
         {
             Settings s = Settings.Default;
             TabControl tab = new TabControl() { Location = new Point(12, 12), Size = new Size(456, 250) };
-            TabPage pagePreview = new TabPage("プレビュー"), pageHash = new TabPage("ハッシュ"), pageOperation = new TabPage("操作・表示"), pageNetwork = new TabPage("ネットワーク");
+            TabPage pagePreview = new TabPage(Resource.ConfigCommonPreview), pageHash = new TabPage(Resource.ColumnHash), pageOperation = new TabPage(Resource.ConfigCommonOperation), pageNetwork = new TabPage(Resource.ConfigCommonNetwork);
             tab.TabPages.AddRange(new TabPage[] { pagePreview, pageHash, pageOperation, pageNetwork });
 
-            AddLabel(pagePreview, "1ページに表示するグループ数", 16);
+            AddLabel(pagePreview, Resource.ConfigCommonPageGroup, 16);
             numericPageGroup = AddNumeric(pagePreview, 14, 1, 1000, s.PreviewPageGroup);
-            AddLabel(pagePreview, "画質", 48);
+            AddLabel(pagePreview, Resource.ConfigCommonQuality, 48);
             comboBoxQuality = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(280, 46), Size = new Size(150, 23) };
-            comboBoxQuality.Items.AddRange(new object[] { "低", "標準", "高" });
+            comboBoxQuality.Items.AddRange(new object[] { Resource.ConfigCommonQualityLow, Resource.ConfigCommonQualityNormal, Resource.ConfigCommonQualityHigh });
             comboBoxQuality.SelectedIndex = Math.Max(0, Math.Min(2, s.PreviewQuality));
             pagePreview.Controls.Add(comboBoxQuality);
-            AddLabel(pagePreview, "プレビューする拡張子 (例: .jpg|.png|)", 80);
+            AddLabel(pagePreview, Resource.ConfigCommonPreviewExt, 80);
             textBoxPreviewExt = new TextBox() { Text = s.PreviewExtPattern, Location = new Point(12, 102), Size = new Size(418, 23) };
             pagePreview.Controls.Add(textBoxPreviewExt);
 
-            AddLabel(pageHash, "簡易ハッシュに使う先頭と末尾のサイズ (バイト)", 16);
+            AddLabel(pageHash, Resource.ConfigCommonHashSize, 16);
             numericHashSize = AddNumeric(pageHash, 14, 1, uint.MaxValue, s.HashSize);
-            AddLabel(pageHash, "簡易ハッシュを使う最小ファイルサイズ (バイト)", 48);
+            AddLabel(pageHash, Resource.ConfigCommonHashMinSize, 48);
             numericHashMinSize = AddNumeric(pageHash, 46, 0, uint.MaxValue, s.HashMinSize);
-            AddLabel(pageHash, "ハッシュを保存する最大数", 80);
+            AddLabel(pageHash, Resource.ConfigCommonHashNum, 80);
             numericHashNum = AddNumeric(pageHash, 78, 0, uint.MaxValue, s.HashNum);
-            checkBoxHashNotMemory = AddCheck(pageHash, "ハッシュをメモリに保持しない", 112, s.HashNotMemory);
-            checkBoxHashNotSave = AddCheck(pageHash, "ハッシュを保存しない", 138, s.HashNotSave);
-            checkBoxHashExitDelete = AddCheck(pageHash, "終了時にハッシュを削除する", 164, s.HashExitDelete);
+            checkBoxHashNotMemory = AddCheck(pageHash, Resource.ConfigCommonHashNotMemory, 112, s.HashNotMemory);
+            checkBoxHashNotSave = AddCheck(pageHash, Resource.ConfigCommonHashNotSave, 138, s.HashNotSave);
+            checkBoxHashExitDelete = AddCheck(pageHash, Resource.ConfigCommonHashExitDelete, 164, s.HashExitDelete);
 
-            checkBoxCtrlDelete = AddCheck(pageOperation, "Ctrl+Delete で確認せずにごみ箱へ削除する", 14, s.ShortcutCTRLDelete);
-            checkBoxShiftDelete = AddCheck(pageOperation, "Shift+Delete で確認せずに削除する", 40, s.ShortcutShiftDelete);
-            checkBoxNotConfirm = AddCheck(pageOperation, "確認メッセージを表示しない", 66, s.NotShowConfirmMessage);
-            AddLabel(pageOperation, "一覧のフォント", 104);
+            checkBoxCtrlDelete = AddCheck(pageOperation, Resource.ConfigCommonCtrlDelete, 14, s.ShortcutCTRLDelete);
+            checkBoxShiftDelete = AddCheck(pageOperation, Resource.ConfigCommonShiftDelete, 40, s.ShortcutShiftDelete);
+            checkBoxNotConfirm = AddCheck(pageOperation, Resource.ConfigCommonNotConfirm, 66, s.NotShowConfirmMessage);
+            AddLabel(pageOperation, Resource.ConfigCommonFont, 104);
             labelFont = AddLabel(pageOperation, "", 128);
             ShowFont();
-            Button buttonFont = new Button() { Text = "変更...", Location = new Point(340, 122), Size = new Size(90, 26) };
+            Button buttonFont = new Button() { Text = Resource.ConfigCommonFontChange, Location = new Point(340, 122), Size = new Size(90, 26) };
             buttonFont.Click += buttonFont_Click;
             pageOperation.Controls.Add(buttonFont);
 
-            checkBoxProxyUse = AddCheck(pageNetwork, "プロキシを使う", 14, s.ProxyUse);
-            AddLabel(pageNetwork, "サーバー", 46);
+            checkBoxProxyUse = AddCheck(pageNetwork, Resource.ConfigCommonProxyUse, 14, s.ProxyUse);
+            AddLabel(pageNetwork, Resource.ConfigCommonProxyServer, 46);
             textBoxProxyServer = AddText(pageNetwork, 44, s.ProxyServer);
-            AddLabel(pageNetwork, "ポート", 76);
+            AddLabel(pageNetwork, Resource.ConfigCommonProxyPort, 76);
             numericProxyPort = AddNumeric(pageNetwork, 74, 0, 65535, s.ProxyPort);
-            AddLabel(pageNetwork, "ユーザー", 106);
+            AddLabel(pageNetwork, Resource.ConfigCommonProxyUser, 106);
             textBoxProxyUser = AddText(pageNetwork, 104, s.ProxyUser);
-            AddLabel(pageNetwork, "パスワード", 136);
+            AddLabel(pageNetwork, Resource.ConfigCommonProxyPass, 136);
             textBoxProxyPass = AddText(pageNetwork, 134, s.ProxyPass);
             textBoxProxyPass.UseSystemPasswordChar = true;
-            checkBoxEnumNetworkPC = AddCheck(pageNetwork, "起動時にネットワーク上のPCを列挙する", 170, s.EnumNetworkPC);
+            checkBoxEnumNetworkPC = AddCheck(pageNetwork, Resource.ConfigCommonEnumNetworkPC, 170, s.EnumNetworkPC);
 
             Button buttonOK = new Button() { Text = "OK", Location = new Point(282, 272), Size = new Size(90, 26) };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(378, 272), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(378, 272), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             buttonOK.Click += buttonOK_Click;
             Controls.AddRange(new Control[] { tab, buttonOK, buttonCancel });
 
-            Text = "共通設定";
+            Text = Resource.ConfigCommonTitle;
             ClientSize = new Size(480, 310);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

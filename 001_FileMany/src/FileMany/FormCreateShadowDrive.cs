@@ -18,16 +18,16 @@ namespace FileMany
         /// </summary>
         public FormCreateShadowDrive()
         {
-            Label labelOriginal = new Label() { Text = "フォルダ", Location = new Point(12, 10), AutoSize = true };
-            Label labelFileName = new Label() { Text = "シャドウドライブファイル", Location = new Point(12, 62), AutoSize = true };
-            Button buttonBrowse = new Button() { Text = "参照...", Location = new Point(388, 81), Size = new Size(80, 26) };
-            Button buttonOK = new Button() { Text = "作成", Location = new Point(282, 122), Size = new Size(90, 26) };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(378, 122), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Label labelOriginal = new Label() { Text = Resource.ColumnFolder, Location = new Point(12, 10), AutoSize = true };
+            Label labelFileName = new Label() { Text = Resource.ShadowDriveFile, Location = new Point(12, 62), AutoSize = true };
+            Button buttonBrowse = new Button() { Text = Resource.Browse, Location = new Point(388, 81), Size = new Size(80, 26) };
+            Button buttonOK = new Button() { Text = Resource.ShadowDriveCreate, Location = new Point(282, 122), Size = new Size(90, 26) };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(378, 122), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             buttonBrowse.Click += buttonBrowse_Click;
             buttonOK.Click += buttonOK_Click;
             Controls.AddRange(new Control[] { labelOriginal, textBoxOriginal, labelFileName, textBoxFileName, buttonBrowse, buttonOK, buttonCancel });
 
-            Text = "シャドウドライブを作る";
+            Text = Resource.ShadowDriveTitle;
             ClientSize = new Size(480, 160);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -52,18 +52,18 @@ namespace FileMany
         {
             if (!Directory.Exists(textBoxOriginal.Text))
             {
-                MessageBox.Show(this, "フォルダが見つかりません。", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, Resource.ShadowDriveFolderNotFound, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             if (textBoxFileName.Text.Trim().Length == 0)
             {
-                MessageBox.Show(this, "ファイル名を指定してください。", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, Resource.FileNameEmpty, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             Cursor = Cursors.WaitCursor;
             Win32Tool.CreateShadowDrive(textBoxOriginal.Text, textBoxFileName.Text.Trim());
             Cursor = Cursors.Default;
-            MessageBox.Show(this, "シャドウドライブを作成しました。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, Resource.ShadowDriveCreated, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             DialogResult = DialogResult.OK;
         }
     }

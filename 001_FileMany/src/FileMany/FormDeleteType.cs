@@ -27,7 +27,7 @@ namespace FileMany
         {
             ListBox listBox = new ListBox() { Location = new Point(12, 12), Size = new Size(456, 140), IntegralHeight = false, HorizontalScrollbar = true };
             listBox.Items.AddRange(fullPaths.ToArray());
-            string[] texts = { "ごみ箱へ削除", "通常の削除", "完全削除 (ゼロで1回上書き)", "完全削除 (3回上書き)" };
+            string[] texts = { Resource.DeleteTypeRecycle, Resource.DeleteTypeNormal, Resource.DeleteTypeSafe1, Resource.DeleteTypeSafe3 };
             _radios = new RadioButton[texts.Length];
             for (int i = 0; i < texts.Length; i++)
             {
@@ -35,13 +35,13 @@ namespace FileMany
             }
             _radios[0].Checked = true;
 
-            Button buttonOK = new Button() { Text = "削除", Location = new Point(282, 264), Size = new Size(90, 26), DialogResult = DialogResult.OK };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(378, 264), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonOK = new Button() { Text = Resource.ProgressDelete, Location = new Point(282, 264), Size = new Size(90, 26), DialogResult = DialogResult.OK };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(378, 264), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             Controls.Add(listBox);
             Controls.AddRange(_radios);
             Controls.AddRange(new Control[] { buttonOK, buttonCancel });
 
-            Text = "削除";
+            Text = Resource.ProgressDelete;
             ClientSize = new Size(480, 302);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -24,7 +24,7 @@ namespace FileMany
         /// </summary>
         public FormDeleteTypeAll()
         {
-            string[] texts = { "ごみ箱へ削除", "通常の削除", "完全削除 (ゼロで1回上書き)", "完全削除 (3回上書き)", "フォルダへ移動 (" + IniFile.project.DeleteMoveFolder + ")" };
+            string[] texts = { Resource.DeleteTypeRecycle, Resource.DeleteTypeNormal, Resource.DeleteTypeSafe1, Resource.DeleteTypeSafe3, string.Format(Resource.DeleteTypeMove, IniFile.project.DeleteMoveFolder) };
             _radios = new RadioButton[texts.Length];
             for (int i = 0; i < texts.Length; i++)
             {
@@ -33,14 +33,14 @@ namespace FileMany
             IniFile.ProjectIniInfo p = IniFile.project;
             _radios[p.DeleteMove ? 4 : p.DeleteSafety ? (p.DeleteSafetyAlgo == 1 ? 3 : 2) : p.DeleteNormal ? 1 : 0].Checked = true;
 
-            Label label = new Label() { Text = "チェックしたファイルの削除方法", Location = new Point(12, 12), AutoSize = true };
+            Label label = new Label() { Text = Resource.DeleteTypeAllLabel, Location = new Point(12, 12), AutoSize = true };
             Button buttonOK = new Button() { Text = "OK", Location = new Point(264, 164), Size = new Size(90, 26), DialogResult = DialogResult.OK };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(360, 164), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(360, 164), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             Controls.Add(label);
             Controls.AddRange(_radios);
             Controls.AddRange(new Control[] { buttonOK, buttonCancel });
 
-            Text = "削除";
+            Text = Resource.ProgressDelete;
             ClientSize = new Size(462, 202);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

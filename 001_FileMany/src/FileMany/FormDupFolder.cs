@@ -17,11 +17,11 @@ namespace FileMany
         public FormDupFolder()
         {
             // The size comes first, so the anchors keep these margins.
-            Text = "重複フォルダ";
+            Text = Resource.DupFolderTitle;
             ClientSize = new Size(584, 360);
-            Button buttonSelect = new Button() { Text = "このフォルダのファイルを選択", Location = new Point(12, 322), Size = new Size(200, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            Button buttonClear = new Button() { Text = "選択を解除", Location = new Point(218, 322), Size = new Size(120, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            Button buttonClose = new Button() { Text = "閉じる", Location = new Point(482, 322), Size = new Size(90, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            Button buttonSelect = new Button() { Text = Resource.DupFolderSelect, Location = new Point(12, 322), Size = new Size(200, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            Button buttonClear = new Button() { Text = Resource.DupFolderClear, Location = new Point(218, 322), Size = new Size(120, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            Button buttonClose = new Button() { Text = Resource.Close, Location = new Point(482, 322), Size = new Size(90, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             buttonSelect.Click += delegate { DoFolder(true); };
             buttonClear.Click += delegate { DoFolder(false); };
             buttonClose.Click += delegate { Close(); };
@@ -36,7 +36,7 @@ namespace FileMany
             {
                 string data = "";
                 Win32Tool.GetDupFolderGroupData(i, ref data);
-                TreeNode group = treeView.Nodes.Add("グループ " + (i + 1));
+                TreeNode group = treeView.Nodes.Add(Resource.ColumnGroup + " " + (i + 1));
                 foreach (string folder in (data ?? "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     group.Nodes.Add(folder);

@@ -19,13 +19,13 @@ namespace FileMany
             comboBoxLanguage.Items.AddRange(new object[] { "日本語", "English" });
             int current = Settings.Default.Language == "en" ? 1 : 0;
             comboBoxLanguage.SelectedIndex = current;
-            Label label = new Label() { Text = "言語 (再起動後に有効)", Location = new Point(12, 12), AutoSize = true };
+            Label label = new Label() { Text = Resource.LanguageLabel, Location = new Point(12, 12), AutoSize = true };
             Button buttonOK = new Button() { Text = "OK", Location = new Point(42, 68), Size = new Size(90, 26), DialogResult = DialogResult.OK };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(138, 68), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(138, 68), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { label, comboBoxLanguage, buttonOK, buttonCancel });
             FormClosed += delegate { if (DialogResult != DialogResult.OK) { comboBoxLanguage.SelectedIndex = current; } };
 
-            Text = "言語";
+            Text = Resource.LanguageTitle;
             ClientSize = new Size(240, 106);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -9,9 +9,9 @@ namespace FileMany
     /// </summary>
     public class FormPower : Form
     {
-        RadioButton radioShutDown = new RadioButton() { Text = "シャットダウン", Location = new Point(24, 32), AutoSize = true, Checked = true };
-        RadioButton radioSuspend = new RadioButton() { Text = "サスペンド", Location = new Point(24, 56), AutoSize = true };
-        RadioButton radioHibernate = new RadioButton() { Text = "休止状態", Location = new Point(24, 80), AutoSize = true };
+        RadioButton radioShutDown = new RadioButton() { Text = Resource.PowerShutDown, Location = new Point(24, 32), AutoSize = true, Checked = true };
+        RadioButton radioSuspend = new RadioButton() { Text = Resource.PowerSuspend, Location = new Point(24, 56), AutoSize = true };
+        RadioButton radioHibernate = new RadioButton() { Text = Resource.PowerHibernate, Location = new Point(24, 80), AutoSize = true };
         internal TextBox textBoxFileName = new TextBox() { Location = new Point(12, 132), Size = new Size(370, 23) };
 
         /// <summary>
@@ -19,24 +19,24 @@ namespace FileMany
         /// </summary>
         public FormPower()
         {
-            Label labelPower = new Label() { Text = "検索終了後の電源動作", Location = new Point(12, 10), AutoSize = true };
-            Label labelFileName = new Label() { Text = "検索結果の保存先", Location = new Point(12, 112), AutoSize = true };
-            Button buttonBrowse = new Button() { Text = "参照...", Location = new Point(388, 131), Size = new Size(80, 26) };
-            Button buttonOK = new Button() { Text = "検索開始", Location = new Point(282, 172), Size = new Size(90, 26) };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(378, 172), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Label labelPower = new Label() { Text = Resource.PowerLabel, Location = new Point(12, 10), AutoSize = true };
+            Label labelFileName = new Label() { Text = Resource.PowerFileName, Location = new Point(12, 112), AutoSize = true };
+            Button buttonBrowse = new Button() { Text = Resource.Browse, Location = new Point(388, 131), Size = new Size(80, 26) };
+            Button buttonOK = new Button() { Text = Resource.PowerStart, Location = new Point(282, 172), Size = new Size(90, 26) };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(378, 172), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             buttonBrowse.Click += buttonBrowse_Click;
             buttonOK.Click += delegate
             {
                 if (textBoxFileName.Text.Trim().Length == 0)
                 {
-                    MessageBox.Show(this, "ファイル名を指定してください。", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, Resource.FileNameEmpty, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 DialogResult = DialogResult.OK;
             };
             Controls.AddRange(new Control[] { labelPower, radioShutDown, radioSuspend, radioHibernate, labelFileName, textBoxFileName, buttonBrowse, buttonOK, buttonCancel });
 
-            Text = "電源動作を指定して検索";
+            Text = Resource.PowerTitle;
             ClientSize = new Size(480, 210);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -11,15 +11,15 @@ namespace FileMany
     {
         ListBox listBox = new ListBox() { Location = new Point(12, 12), Size = new Size(296, 184), IntegralHeight = false };
         TextBox textBoxName = new TextBox() { Location = new Point(12, 204), Size = new Size(196, 23) };
-        Button buttonDelete = new Button() { Text = "削除", Location = new Point(12, 236), Size = new Size(90, 26) };
+        Button buttonDelete = new Button() { Text = Resource.ProgressDelete, Location = new Point(12, 236), Size = new Size(90, 26) };
 
         /// <summary>
         /// 初期化
         /// </summary>
         public FormProject()
         {
-            Button buttonRename = new Button() { Text = "名前の変更", Location = new Point(214, 203), Size = new Size(94, 26) };
-            Button buttonClose = new Button() { Text = "閉じる", Location = new Point(218, 236), Size = new Size(90, 26), DialogResult = DialogResult.OK };
+            Button buttonRename = new Button() { Text = Resource.ProjectRename, Location = new Point(214, 203), Size = new Size(94, 26) };
+            Button buttonClose = new Button() { Text = Resource.Close, Location = new Point(218, 236), Size = new Size(90, 26), DialogResult = DialogResult.OK };
             buttonRename.Click += buttonRename_Click;
             buttonDelete.Click += buttonDelete_Click;
             listBox.SelectedIndexChanged += delegate
@@ -29,7 +29,7 @@ namespace FileMany
             };
             Controls.AddRange(new Control[] { listBox, textBoxName, buttonRename, buttonDelete, buttonClose });
 
-            Text = "プロジェクト編集";
+            Text = Resource.ProjectEditTitle;
             ClientSize = new Size(320, 274);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -65,7 +65,7 @@ namespace FileMany
         {
             int index = listBox.SelectedIndex;
             if (index <= 0) { return; }
-            if (MessageBox.Show(this, string.Format("プロジェクト「{0}」を削除しますか？", listBox.SelectedItem), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK) { return; }
+            if (MessageBox.Show(this, string.Format(Resource.ProjectDeleteQ, listBox.SelectedItem), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK) { return; }
             IniFile.DeleteProject(index);
             UpdateList(index);
         }

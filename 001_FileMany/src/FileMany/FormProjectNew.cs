@@ -16,13 +16,13 @@ namespace FileMany
         /// </summary>
         public FormProjectNew()
         {
-            Label label = new Label() { Text = "プロジェクト名", Location = new Point(12, 12), AutoSize = true };
+            Label label = new Label() { Text = Resource.ProjectNewName, Location = new Point(12, 12), AutoSize = true };
             Button buttonOK = new Button() { Text = "OK", Location = new Point(122, 68), Size = new Size(90, 26) };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(218, 68), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(218, 68), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             buttonOK.Click += buttonOK_Click;
             Controls.AddRange(new Control[] { label, textBoxName, buttonOK, buttonCancel });
 
-            Text = "プロジェクト新規作成";
+            Text = Resource.ProjectNewTitle;
             ClientSize = new Size(320, 106);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -52,7 +52,7 @@ namespace FileMany
         {
             if (name.Length == 0)
             {
-                MessageBox.Show(owner, "プロジェクト名を入力してください。", "プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(owner, Resource.ProjectNameEmpty, Resource.ProjectCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             int i = 0;
@@ -60,7 +60,7 @@ namespace FileMany
             {
                 if (i != self && string.Compare(str, name, true) == 0)
                 {
-                    MessageBox.Show(owner, "同じ名前のプロジェクトがあります。", "プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(owner, Resource.ProjectNameExists, Resource.ProjectCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
                 i++;

@@ -16,13 +16,13 @@ namespace FileMany
         /// </summary>
         public FormShutDown(PowerSelect p)
         {
-            string action = p == PowerSelect.powerSuspend ? "サスペンド" : p == PowerSelect.powerHibernate ? "休止状態に" : "シャットダウン";
+            string action = p == PowerSelect.powerSuspend ? Resource.PowerSuspend : p == PowerSelect.powerHibernate ? Resource.ShutDownHibernate : Resource.PowerShutDown;
             Label label = new Label() { Location = new Point(12, 12), Size = new Size(296, 40) };
-            Button buttonOK = new Button() { Text = "今すぐ実行", Location = new Point(122, 62), Size = new Size(90, 26), DialogResult = DialogResult.OK };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(218, 62), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Button buttonOK = new Button() { Text = Resource.ShutDownNow, Location = new Point(122, 62), Size = new Size(90, 26), DialogResult = DialogResult.OK };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(218, 62), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { label, buttonOK, buttonCancel });
 
-            Text = "電源";
+            Text = Resource.ShutDownTitle;
             ClientSize = new Size(320, 100);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -32,12 +32,12 @@ namespace FileMany
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
 
-            label.Text = string.Format("{0} 秒後に{1}します。", _count, action);
+            label.Text = string.Format(Resource.ShutDownMessage, _count, action);
             Timer timer = new Timer() { Interval = 1000 };
             timer.Tick += delegate
             {
                 _count--;
-                label.Text = string.Format("{0} 秒後に{1}します。", _count, action);
+                label.Text = string.Format(Resource.ShutDownMessage, _count, action);
                 if (_count <= 0) { DialogResult = DialogResult.OK; }
             };
             timer.Start();

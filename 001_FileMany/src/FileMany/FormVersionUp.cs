@@ -24,13 +24,13 @@ namespace FileMany
         public FormVersionUp(Version version)
         {
             _version = version;
-            Label label = new Label() { Text = string.Format("新しいバージョン {0} があります。\n更新しますか？", version.VersionNumber), Location = new Point(12, 12), Size = new Size(296, 44) };
-            Button buttonOK = new Button() { Text = "更新", Location = new Point(122, 64), Size = new Size(90, 26) };
-            Button buttonCancel = new Button() { Text = "キャンセル", Location = new Point(218, 64), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
+            Label label = new Label() { Text = string.Format(Resource.VersionUpMessage, version.VersionNumber), Location = new Point(12, 12), Size = new Size(296, 44) };
+            Button buttonOK = new Button() { Text = Resource.VersionUpUpdate, Location = new Point(122, 64), Size = new Size(90, 26) };
+            Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(218, 64), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
             buttonOK.Click += buttonOK_Click;
             Controls.AddRange(new Control[] { label, buttonOK, buttonCancel });
 
-            Text = "バージョンアップ";
+            Text = Resource.VersionUpTitle;
             ClientSize = new Size(320, 102);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -19,7 +19,7 @@ namespace FileMany
         {
             Label label = new Label() { Text = text, Location = new Point(12, 12), Size = new Size(296, 20) };
             progressBar = new ProgressBar() { Location = new Point(12, 40), Size = new Size(296, 18), Maximum = 10000 };
-            buttonCancel = new Button() { Text = "キャンセル", Location = new Point(218, 68), Size = new Size(90, 26) };
+            buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(218, 68), Size = new Size(90, 26) };
             buttonCancel.Click += delegate { Win32Tool.Cancel(); buttonCancel.Enabled = false; };
             Controls.AddRange(new Control[] { label, progressBar, buttonCancel });
 
