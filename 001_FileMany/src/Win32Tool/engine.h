@@ -126,6 +126,7 @@ std::string programDir();	// the folder holding libWin32Tool.so, i.e. FileMany.e
 // Rows
 Item* row(int index);	// the row at a list index, nullptr when out of range
 void rebuildView();	// recomputes view from rows and filter: call after any change of rows or filter
+void setRows(const std::vector<std::vector<int>>& groups);	// the groups' files become the rows, numbered from 1
 void clearResults();	// empties files, groups, rows, view, preview and dup-folder data
 // Totals over the shown rows (view): what TotalFile/TotalGroup/TotalChecked/TotalSize return.
 struct Totals

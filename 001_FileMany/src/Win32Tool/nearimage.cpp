@@ -211,17 +211,5 @@ W32EXPORT void CompareNearImage()
 // The groups as rows in the order found, a group's first picture first.
 W32EXPORT void OutputNearImage()
 {
-	g.rows.clear();
-	int number = 0;
-	for (auto& grp : g.groups)
-	{
-		number++;
-		for (int i : grp)
-		{
-			g.rows.push_back(g.files[i].item);
-			g.rows.back().group = number;
-		}
-	}
-	rebuildView();
-	setStatus("");
+	setRows(g.groups);
 }

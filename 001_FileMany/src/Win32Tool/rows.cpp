@@ -80,6 +80,11 @@ static void output()
 		const Item &x = g.files[a[0]].item, &y = g.files[b[0]].item;
 		return x.size != y.size ? x.size > y.size : x.path < y.path;
 	});
+	setRows(groups);
+}
+
+void setRows(const std::vector<std::vector<int>>& groups)
+{
 	g.rows.clear();
 	int number = 0;
 	for (auto& grp : groups)
