@@ -241,11 +241,14 @@ namespace FileMany
                 }
                 return joined;
             }
+        }
 
-            static string NormalizeExt(string ext)
-            {
-                return "." + ext.Replace("*", "").Replace(".", "").ToLowerInvariant();
-            }
+        /// <summary>
+        /// An extension entry ("*.JPG", ".jpg", "jpg") as ".jpg"
+        /// </summary>
+        public static string NormalizeExt(string ext)
+        {
+            return "." + ext.Replace("*", "").Replace(".", "").ToLowerInvariant();
         }
 
         /// <summary>

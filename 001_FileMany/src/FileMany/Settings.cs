@@ -38,7 +38,7 @@ namespace FileMany
             List<string> list = new List<string>();
             foreach (string s in PreviewExtPattern.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                list.Add(normalized ? "." + s.Trim().Replace("*", "").Replace(".", "").ToLowerInvariant() : s.Trim());
+                list.Add(normalized ? IniFile.NormalizeExt(s.Trim()) : s.Trim());
             }
             if (normalized)
             {
