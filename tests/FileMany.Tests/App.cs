@@ -33,9 +33,13 @@ namespace FileMany.Tests
             return typeof(FormMain).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
         }
 
-        public static object Field(string name)
+        /// <summary>
+        /// A non-public field of the form (the main window when none is given)
+        /// </summary>
+        public static object Field(string name, object form = null)
         {
-            return typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            form = form ?? Form;
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>

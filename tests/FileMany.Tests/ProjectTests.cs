@@ -25,11 +25,6 @@ namespace FileMany.Tests
             IniFile.LoadProject();
         }
 
-        static object Member(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         static void Click(object form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
@@ -82,7 +77,7 @@ namespace FileMany.Tests
             {
                 using (FormProjectNew fn = new FormProjectNew())
                 {
-                    ((TextBox)Member(fn, "textBoxName")).Text = " " + name + " ";
+                    ((TextBox)App.Field("textBoxName", fn)).Text = " " + name + " ";
                     Click(fn, "buttonOK_Click");
                     Assert.Equal(DialogResult.OK, fn.DialogResult);
                 }
@@ -91,14 +86,14 @@ namespace FileMany.Tests
             Assert.Equal("B", IniFile.project.Name);
 
             FormProject fp = new FormProject();
-            ListBox list = (ListBox)Member(fp, "listBox");
+            ListBox list = (ListBox)App.Field("listBox", fp);
             list.SelectedIndex = 1;
-            ((TextBox)Member(fp, "textBoxName")).Text = "A2";
+            ((TextBox)App.Field("textBoxName", fp)).Text = "A2";
             Click(fp, "buttonRename_Click");
             Assert.Equal("A2", list.Items[1]);
 
             list.SelectedIndex = 0;
-            Assert.False(((Button)Member(fp, "buttonDelete")).Enabled);
+            Assert.False(((Button)App.Field("buttonDelete", fp)).Enabled);
             Click(fp, "buttonDelete_Click");
             Assert.Equal(3, IniFile.GetProjectList().Count);
 

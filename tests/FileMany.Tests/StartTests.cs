@@ -23,7 +23,7 @@ namespace FileMany.Tests
 
             Assert.Same(form, FormMain._this);
             Assert.Equal("通常検索", IniFile.GetProjectList()[0]);
-            TreeView tree = (TreeView)typeof(FormMain).GetField("treeView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            TreeView tree = (TreeView)App.Field("treeView", form);
             Assert.Equal(Env.DESKTOP, tree.Nodes[0].Name);
             Assert.StartsWith("FileMany", form.Text);
 
