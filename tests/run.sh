@@ -5,9 +5,11 @@ set -o pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
-  Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
-  until xdpyinfo -display :97 >/dev/null 2>&1; do sleep 0.1; done
-  export DISPLAY=:97
+  n=97; while [ -e /tmp/.X$n-lock ]; do n=$((n+1)); done
+  Xvfb :$n -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+  trap "kill $!" EXIT
+  until xdpyinfo -display :$n >/dev/null 2>&1; do sleep 0.1; done
+  export DISPLAY=:$n
 fi
 dotnet build 001_FileMany/FileMany.csproj -nologo -v q && dotnet build 002_FileManyUpdate/FileManyUpdate.csproj -nologo -v q || exit 1
 dotnet test tests/FileMany.Tests/FileMany.Tests.csproj -nologo 2>&1 | tee /tmp/filemany-test.log

@@ -14,6 +14,8 @@ namespace FileMany.Tests
         {
             string ini = Path.Combine(Application.StartupPath, "FileMany.ini");
             File.Delete(ini);
+            // The program starts with an empty engine; earlier tests leave their rows in it.
+            Win32Tool.ClearAllData();
             Settings.Default.NotShowConfirmMessage = true;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(Settings.Default.Language);
             FormMain form = new FormMain();
