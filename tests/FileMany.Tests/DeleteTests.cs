@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -76,6 +77,21 @@ namespace FileMany.Tests
         }
 
         [Fact]
+        public void EmptiedFoldersGoUpToTheSearchedFolderAndNoFurther()
+        {
+            string dir = App.NewFolder();
+            App.Write(dir, "top/data/sub/one.txt", "same one");
+            App.Write(dir, "top/data/sub/two.txt", "same one");
+            IniFile.project.ResetProject();
+            App.Search("hash", dir, "top/data");
+            Win32Tool.SelectAll();
+
+            Assert.Equal(2, Win32Tool.DeleteAll(false, true, false, 0, false, "", true));
+            Assert.False(Directory.Exists(dir + "/top/data"));
+            Assert.True(Directory.Exists(dir + "/top"));
+        }
+
+        [Fact]
         public void CheckLostFindsTheFirstRowOfAGroupThatWouldGoWhole()
         {
             string dir = Search("a/one.txt:same one", "b/one.txt:same one", "a/two.dat:same two", "b/two.dat:same two");
@@ -111,6 +127,8 @@ namespace FileMany.Tests
 
             Assert.Equal(ext == ".fmo" ? 2 : 0, ext == ".fmo" ? Win32Tool.Load(file) : Win32Tool.LoadTextOrCSV(file));
             Assert.Equal(before, rows());
+            App.Call("bgwLoad_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, false));
+            Assert.True(((System.Windows.Forms.Button)App.Field("ButtonCheckClear")).Enabled);
             Win32Tool.CheckItem(locked, true);
             Assert.False(Win32Tool.GetCheckItem(locked));
             Assert.Equal(-1, Win32Tool.Load(dir + "/a/one.txt"));

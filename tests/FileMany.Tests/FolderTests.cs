@@ -36,6 +36,16 @@ namespace FileMany.Tests
         }
 
         [Fact]
+        public void ClearingTheIgnoreListSavesIt()
+        {
+            string dir = Project();
+            App.Form.AddFolderIgnore(dir);
+            ((System.Windows.Forms.TabControl)App.Field("tabControl1")).SelectedIndex = (int)FormMain.TabIndex.Ignore;
+            App.Call("すべて削除ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Empty(IniFile.project.FoldersIgnore);
+        }
+
+        [Fact]
         public void NestedSearchFoldersAreSearchedOnce()
         {
             string dir = Project();

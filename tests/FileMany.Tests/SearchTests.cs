@@ -92,5 +92,13 @@ namespace FileMany.Tests
             Assert.Equal("", App.Search("hash", dir));
             Assert.False(new FileManager().SearchDir(dir + "/missing", true, false));
         }
+
+        [Fact]
+        public void StoppingAPausedSearchEndsThePause()
+        {
+            Win32Tool.Pause(true);
+            Win32Tool.Cancel();
+            Assert.False(Win32Tool.IsPause());
+        }
     }
 }

@@ -39,6 +39,7 @@ namespace FileMany
 			} else {
 				DGVFolderLock.Rows.Clear();
 			}
+			SaveSelectedFolder();
 		}
 
 		private void フォルダを開くToolStripMenuItem1_Click(object sender, System.EventArgs e)
@@ -405,7 +406,7 @@ namespace FileMany
 			PutTotalSize();
 
 			ButtonDelete.Enabled = true;
-			ButtonDelete.Enabled = true;
+			ButtonCheckClear.Enabled = true;
 			ButtonCheckAuto.Enabled = true;
 			ButtonSearchDupFolder.Enabled = true;
 			削除ToolStripMenuItem.Enabled = true;

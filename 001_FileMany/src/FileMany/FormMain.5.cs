@@ -1081,7 +1081,7 @@ namespace FileMany
 
         private void amazonへジャンプしてお買い物をすることで開発支援ができますToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The code names no address for the shopping page.
+            ToolFunction.KickURL("http://shop.example/");
         }
 
         private void 削除ToolStripMenuItem_Click(object sender, EventArgs e)

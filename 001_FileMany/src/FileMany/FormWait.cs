@@ -30,16 +30,15 @@ namespace FileMany
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
 
-            // The engine's progress (per: 0..10000) is polled while the bar is shown.
+            // The engine's progress (per: 0..10000) is polled only when the bar is shown.
             Timer timer = new Timer() { Interval = 200 };
             timer.Tick += delegate
             {
-                if (!progressBar.Visible) { return; }
                 Win32Tool.PROGRESS_INFO info = new Win32Tool.PROGRESS_INFO();
                 Win32Tool.GetProgress(ref info);
                 progressBar.Value = Math.Max(0, Math.Min(10000, info.per));
             };
-            timer.Start();
+            Shown += delegate { if (progressBar.Visible) { timer.Start(); } };
             Disposed += delegate { timer.Dispose(); };
         }
     }

@@ -151,8 +151,8 @@ W32EXPORT int32_t CheckLost()
 }
 
 // Deletes (or moves) each checked, unlocked shown file the chosen way (type: the safe delete's algorithm), drops
-// its row, and with bDeleteEmptyFolder the folders it leaves empty; returns the count done. Files whose names match
-// SetDeleteWildCard's list are never deleted.
+// its row, and with bDeleteEmptyFolder the folders it leaves empty, up to the searched folder; returns the count
+// done. Files whose names match SetDeleteWildCard's list are never deleted.
 W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int32_t type, int32_t bMove,
 	const char16_t* moveFolder, int32_t bDeleteEmptyFolder)
 {
@@ -183,9 +183,12 @@ W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int3
 		}
 		g.progress.del++;
 	}
+	auto searched = [](const std::string& d) {
+		return std::any_of(g.searchFolders.begin(), g.searchFolders.end(), [&](const std::string& s) { return under(s, d); });
+	};
 	if (bDeleteEmptyFolder)
 		for (auto& f : folders)
-			for (std::string d = f; d != "/" && rmdir(d.c_str()) == 0; d = d.substr(0, std::max<size_t>(d.rfind('/'), 1)))
+			for (std::string d = f; searched(d) && rmdir(d.c_str()) == 0; d = d.substr(0, std::max<size_t>(d.rfind('/'), 1)))
 				putLog("deleted: " + d);
 	dropRows(done);
 	setStatus("");

@@ -252,6 +252,7 @@ W32EXPORT int32_t GetStatusText(char16_t** value)
 W32EXPORT void Cancel()
 {
 	g.cancel = true;
+	g.pause = false;
 }
 
 W32EXPORT void Pause(int32_t pause)

@@ -78,6 +78,7 @@ struct Engine
 	PROJECT_INFO info{};
 	std::vector<std::string> extAny, extNG;		// lower-case extensions without dot
 	std::vector<std::string> ignoreFolders;		// normalised full paths (see normPath)
+	std::vector<std::string> searchFolders;		// SearchDirectory's folders: DeleteAll removes no folder above them
 	std::vector<std::string> searchNames, notSearchNames, deleteNames;	// wildcards, see matchWild
 	uint32_t hashSize = 65536, hashMinSize = 1048576, hashMaxNum = 100000;
 
@@ -127,7 +128,7 @@ std::string programDir();	// the folder holding libWin32Tool.so, i.e. FileMany.e
 Item* row(int index);	// the row at a list index, nullptr when out of range
 void rebuildView();	// recomputes view from rows and filter: call after any change of rows or filter
 void setRows(const std::vector<std::vector<int>>& groups);	// the groups' files become the rows, numbered from 1
-void clearResults();	// empties files, groups, rows, view, preview and dup-folder data
+void clearResults();	// empties files, groups, rows, view, preview, dup-folder data and the searched folders
 // Totals over the shown rows (view): what TotalFile/TotalGroup/TotalChecked/TotalSize return.
 struct Totals
 {

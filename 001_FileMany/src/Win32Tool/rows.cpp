@@ -43,6 +43,7 @@ void clearResults()
 	g.view.clear();
 	g.previewGroups.clear();
 	g.dupFolders.clear();
+	g.searchFolders.clear();
 }
 
 Totals totals()

@@ -205,6 +205,8 @@ W32EXPORT int32_t SearchDirectory(const char16_t* filename, int32_t subfolder, i
 		return 0;
 	if (ignoredFolder(dir))
 		return 1;
+	if (!presearch)
+		g.searchFolders.push_back(dir);
 	std::vector<Item> shadow;
 	if (readShadow(dir, subfolder != 0, shadow))
 	{
