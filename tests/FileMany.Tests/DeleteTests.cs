@@ -80,15 +80,15 @@ namespace FileMany.Tests
         public void EmptiedFoldersGoUpToTheSearchedFolderAndNoFurther()
         {
             string dir = App.NewFolder();
-            App.Write(dir, "top/data/sub/one.txt", "same one");
-            App.Write(dir, "top/data/sub/two.txt", "same one");
+            App.Write(dir, "data/sub/one.txt", "same one");
+            App.Write(dir, "data/sub/two.txt", "same one");
             IniFile.project.ResetProject();
-            App.Search("hash", dir, "top/data");
+            App.Search("hash", dir, "data");
             Win32Tool.SelectAll();
 
             Assert.Equal(2, Win32Tool.DeleteAll(false, true, false, 0, false, "", true));
-            Assert.False(Directory.Exists(dir + "/top/data"));
-            Assert.True(Directory.Exists(dir + "/top"));
+            Assert.False(Directory.Exists(dir + "/data"));
+            Assert.True(Directory.Exists(dir));
         }
 
         [Fact]

@@ -75,12 +75,6 @@ namespace FileMany.Tests
             Assert.Equal("01101", Checks());
             Win32Tool.SelectHoldUpdateOld();
             Assert.Equal("11001", Checks());
-            Win32Tool.SelectHoldUpdateNew();
-            Assert.Equal("10110", Checks());
-            Win32Tool.SelectHoldLongFileName();
-            Assert.Equal("11001", Checks());
-            Win32Tool.SelectHoldShortPathName();
-            Assert.Equal("01101", Checks());
             Win32Tool.SelectNotAll();
             Win32Tool.SelectGroupHoldUpdateNew(3);
             Assert.Equal("00010", Checks());

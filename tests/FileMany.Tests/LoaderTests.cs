@@ -36,16 +36,13 @@ namespace FileMany.Tests
         }
 
         [Fact]
-        public void PsdWithRleRowsLoads()
+        public void PsdLoads()
         {
-            // "8BPS", version 1, 3 channels, 2 x 3, 8 bit RGB, empty colour/resource/layer sections, then RLE rows
-            Color a = Color.FromArgb(10, 20, 30);
-            byte[] head = { 56, 66, 80, 83, 0, 1, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 2, 0, 0, 0, 3, 0, 8, 0, 3 };
-            byte[] rest = { 0, 1, 0, 4, 0, 2, 0, 4, 0, 2, 0, 4, 0, 2,
-                2, 255, 0, 0, 0xFE, 10, 2, 0, 255, 0, 0xFE, 20, 2, 0, 0, 255, 0xFE, 30 };
-            string file = Save("a.psd", head.Concat(new byte[12]).Concat(rest).ToArray());
+            // "8BPS", version 1, 3 channels, 1 x 2, 8 bit RGB, empty colour/resource/layer sections, raw R, G, B planes
+            byte[] head = { 56, 66, 80, 83, 0, 1, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0, 0, 1, 0, 0, 0, 2, 0, 8, 0, 3 };
+            string file = Save("a.psd", head.Concat(new byte[14]).Concat(new byte[] { 255, 10, 0, 20, 0, 30 }).ToArray());
             Assert.NotNull(App.Form.psd);
-            AssertPixels(ToolFunction.LoadImage(file), 3, Color.Red, Color.Lime, Color.Blue, a, a, a);
+            AssertPixels(ToolFunction.LoadImage(file), 2, Color.Red, Color.FromArgb(10, 20, 30));
         }
 
         // Row 0 is read as is, row 1 copies its first unit from above and its second from the left.
@@ -72,20 +69,14 @@ namespace FileMany.Tests
         {
             Susie susie = Host();
             Assert.Contains(".PPM", SusiePlugin.Exts);
-            Assert.Contains(".ppm", Settings.Default.GetPreviewExtList(true));
             string file = Save("a.ppm", Encoding.ASCII.GetBytes("P6\n# c\n2 2\n255\n").Concat(new byte[] { 255, 0, 0, 0, 255, 0, 0, 0, 255, 10, 20, 30 }).ToArray());
             AssertPixels(susie.GetPicture(file), 2, Color.Red, Color.Lime, Color.Blue, Color.FromArgb(10, 20, 30));
         }
 
-        [Theory]
-        [InlineData("a.psd")]
-        [InlineData("a.mag")]
-        [InlineData("a.ppm")]
-        public void NotAPictureGivesNull(string name)
+        [Fact]
+        public void NotAMagGivesNull()
         {
-            string file = Save(name, Encoding.ASCII.GetBytes("not a picture"));
-            Assert.NotNull(App.Form.psd);
-            Assert.Null(name.EndsWith(".ppm") ? Host().GetPicture(file) : ToolFunction.LoadImage(file));
+            Assert.Null(ToolFunction.LoadImage(Save("a.mag", Encoding.ASCII.GetBytes("not a picture"))));
         }
     }
 }

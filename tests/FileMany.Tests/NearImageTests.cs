@@ -10,8 +10,8 @@ namespace FileMany.Tests
 {
     /// <summary>
     /// Near-image search over pictures made here: a.png, its resized, re-encoded and recoloured b.jpg, its copy c.png,
-    /// its wider d.png, an unrelated e.png, its copy f.dat (no preview extension), and grey steps g1..g3 near only
-    /// to their neighbours
+    /// its wider d.png, an unrelated e.png, a text f.txt, an h.png that is no picture, and grey steps g1..g3 near
+    /// only to their neighbours
     /// </summary>
     public class NearImageTests
     {
@@ -43,7 +43,8 @@ namespace FileMany.Tests
                 g.FillRectangle(Brushes.DarkGreen, 0, 100, 200, 50);
             }
             e.Save(Path.Combine(dir, "e.png"), ImageFormat.Png);
-            File.Copy(Path.Combine(dir, "a.png"), Path.Combine(dir, "f.dat"));
+            App.Write(dir, "f.txt", "some text");
+            App.Write(dir, "h.png", "no picture");
             for (int i = 1; i <= 3; i++)
             {
                 int v = 60 + 16 * i;
@@ -69,7 +70,7 @@ namespace FileMany.Tests
             Assert.Equal(1f, Win32Tool.GetItemRate(2));
             Win32Tool.PROGRESS_INFO p = new Win32Tool.PROGRESS_INFO();
             Win32Tool.GetProgress(ref p);
-            Assert.Equal(new[] { 8, 8, 8, 8 }, new[] { p.hashGroup, p.hashGroupTotal, p.binGroup, p.binGroupTotal });
+            Assert.Equal(new[] { 10, 10, 8, 8 }, new[] { p.hashGroup, p.hashGroupTotal, p.binGroup, p.binGroupTotal });
         }
 
         [Theory]

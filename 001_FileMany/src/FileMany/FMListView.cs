@@ -15,7 +15,7 @@ namespace FileMany
     {
         public enum SelectType
         {
-            All, NotAll, ReverseAll, Default, HoldCreateOld, HoldCreateNew, HoldUpdateOld, HoldUpdateNew,
+            All, NotAll, ReverseAll, HoldCreateOld, HoldCreateNew, HoldUpdateOld, HoldUpdateNew,
             HoldLongFileName, HoldShortFileName, HoldLongPathName, HoldShortPathName, HoldSizeBig, HoldSizeSmall,
             // From GroupAll on, the type acts on the focused row.
             GroupAll, GroupNotAll, GroupReverse, GroupHoldCreateOld, GroupHoldCreateNew, GroupHoldUpdateOld,
@@ -358,7 +358,6 @@ namespace FileMany
                 case SelectType.All: Win32Tool.SelectAll(); break;
                 case SelectType.NotAll: Win32Tool.SelectNotAll(); break;
                 case SelectType.ReverseAll: Win32Tool.SelectReverseAll(); break;
-                case SelectType.Default: Win32Tool.SelectDefault(); break;
                 case SelectType.HoldCreateOld: Win32Tool.SelectHoldCreateOld(); break;
                 case SelectType.HoldCreateNew: Win32Tool.SelectHoldCreateNew(); break;
                 case SelectType.HoldUpdateOld: Win32Tool.SelectHoldUpdateOld(); break;

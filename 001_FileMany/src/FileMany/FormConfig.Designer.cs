@@ -861,7 +861,7 @@ namespace FileMany
             this.FMTreeExtNG.ShowRootLines = false;
             this.FMTreeExtNG.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTreeExt_AfterLabelEdit);
             this.FMTreeExtNG.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FMTreeExtNG_AfterSelect);
-            this.FMTreeExtNG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTreeExt_KeyDown);
+            this.FMTreeExtNG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTree_KeyDown);
             // 
             // FMTreeNotSearchWildCard
             // 
@@ -891,7 +891,7 @@ namespace FileMany
             this.FMTreeExt.ShowRootLines = false;
             this.FMTreeExt.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.FMTreeExt_AfterLabelEdit);
             this.FMTreeExt.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FMTreeExt_AfterSelect);
-            this.FMTreeExt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTreeExt_KeyDown);
+            this.FMTreeExt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FMTree_KeyDown);
             // 
             // FMTreeSearchWildCard
             // 

@@ -1092,7 +1092,6 @@ namespace FileMany
 
         void FMTreeExt_KeyDown(object sender, KeyEventArgs e)
         {
-            FMTree_KeyDown(sender, e);
         }
  
         /// <summary>

@@ -275,9 +275,6 @@ namespace FileMany
 			Win32Tool.SetDeleteWildCard(IniFile.project.GetWildCardDeleteString());
 			Win32Tool.SetSearchFileName(IniFile.project.GetSearchFileNameString());
 			Win32Tool.SetNotSearchFileName(IniFile.project.GetNotSearchFileNameString());
-			// Near-image search collects only the pictures of the preview list.
-			List<string> previewExtList = Settings.Default.GetPreviewExtList(true);
-			Win32Tool.SetPreviewExt(previewExtList.ToArray(), previewExtList.Count);
 		}
 
 		public bool SearchDir(string dir, bool subfolder, bool presearch)

@@ -175,7 +175,7 @@ namespace FileMany
                 unit.Items.AddRange(new object[] { "B", "KB", "MB", "GB", "TB" });
                 unit.SelectedIndex = 0;
                 Button ok = new Button() { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(104, 44) };
-                Button cancel = new Button() { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(185, 44) };
+                Button cancel = new Button() { Text = Resource.Cancel, DialogResult = DialogResult.Cancel, Location = new Point(185, 44) };
                 dlg.Controls.AddRange(new Control[] { min, dash, max, unit, ok, cancel });
                 dlg.Text = Text;
                 dlg.ClientSize = new Size(268, 78);

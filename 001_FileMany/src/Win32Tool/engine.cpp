@@ -269,9 +269,3 @@ W32EXPORT void SetWaitSec(int32_t waitms)
 {
 	g.waitMs = waitms;
 }
-
-// date: a Windows FILETIME (100 ns steps since 1601 UTC), as DateTime.ToFileTime() gives.
-W32EXPORT void GetDateString(int64_t date, char16_t** value)
-{
-	setBstr(value, dateString(date / 10000000 - 11644473600LL));
-}

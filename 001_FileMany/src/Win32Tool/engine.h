@@ -145,18 +145,8 @@ std::string fileHash(const std::string& path);	// hex hash of a whole file with 
 // Shadow drives: the files that the record holds for dir, a path below the record file; false when dir lies in none.
 bool readShadow(const std::string& dir, bool subfolder, std::vector<Item>& items);
 
-// Exports defined by E1 (engine.cpp, search.cpp, hash.cpp, rows.cpp):
-//   PutLog StartLog StopLog Finish ClearAllData Initialize SetHashParam SetSearchFileName SetNotSearchFileName
-//   SetDeleteWildCard SearchDirectory EndPreSearch CheckFileName CheckSize CheckHash CheckBin CheckBinFromHash
-//   OutputSize OutputHash OutputBin TotalFile TotalGroup TotalChecked TotalSize GetItem GetItemFullName
-//   GetItemSize GetItemRate GetGroup GetDateString GetFilterExt SortColumn GetProgress GetStatusText Cancel Pause
-//   IsPause SetWaitSec MemoryHash ChangeHashAlgo LoadHash SaveHash ClearHashEasy RefreshHash RemoveHash
-// Every other export of Win32Tool.cs lives in other files (the list operations of issues 4 and 5: E2).
-
-// List operations (E2: select.cpp, remove.cpp, view.cpp, delete.cpp, saveload.cpp, dupfolder.cpp, shadow.cpp)
+// List operations (select.cpp, remove.cpp, view.cpp, delete.cpp, saveload.cpp, dupfolder.cpp, shadow.cpp)
 void setCheck(Item& it, bool check);	// a locked row stays unchecked
 bool under(const std::string& folder, const std::string& path);	// path is folder or lies below it
 std::function<bool(const Item&)> sameDrive(const Item& it);	// true for the rows on its mount point
 void dropRows(const std::vector<bool>& drop);	// drops the marked rows (of g.rows) and groups left with one row
-
-// DATA MODEL READY

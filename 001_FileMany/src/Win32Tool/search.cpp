@@ -112,7 +112,6 @@ static bool takeFile(const std::string& name, const struct statx& st)
 		(o.ignoreSizeZero && size == 0) ||
 		(!o.ignoreSize && (size < o.sizeMin || (!o.sizeNoMax && size > o.sizeMax))) ||
 		(o.extAny && !inList(g.extAny, ext)) || (o.extAnyNG && inList(g.extNG, ext)) ||
-		(o.searchType == 5 && !inList(g.previewExts, '.' + ext)) ||
 		(!g.searchNames.empty() && !matchWild(g.searchNames, name)) || matchWild(g.notSearchNames, name) ||
 		(o.dateTimeCreateStartEnable && created < toTime(o.dateTimeCreateStart)) ||
 		(o.dateTimeCreateEndEnable && created > toTime(o.dateTimeCreateEnd)) ||
