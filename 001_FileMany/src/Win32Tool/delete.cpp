@@ -183,12 +183,9 @@ W32EXPORT int32_t DeleteAll(int32_t bRecycle, int32_t, int32_t bSafeDelete, int3
 		}
 		g.progress.del++;
 	}
-	auto searched = [](const std::string& d) {
-		return std::any_of(g.searchFolders.begin(), g.searchFolders.end(), [&](const std::string& s) { return under(s, d); });
-	};
 	if (bDeleteEmptyFolder)
 		for (auto& f : folders)
-			for (std::string d = f; searched(d) && rmdir(d.c_str()) == 0; d = d.substr(0, std::max<size_t>(d.rfind('/'), 1)))
+			for (std::string d = f; underAny(g.searchFolders, d) && rmdir(d.c_str()) == 0; d = d.substr(0, std::max<size_t>(d.rfind('/'), 1)))
 				putLog("deleted: " + d);
 	dropRows(done);
 	setStatus("");

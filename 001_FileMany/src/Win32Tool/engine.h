@@ -148,5 +148,6 @@ bool readShadow(const std::string& dir, bool subfolder, std::vector<Item>& items
 // List operations (select.cpp, remove.cpp, view.cpp, delete.cpp, saveload.cpp, dupfolder.cpp, shadow.cpp)
 void setCheck(Item& it, bool check);	// a locked row stays unchecked
 bool under(const std::string& folder, const std::string& path);	// path is folder or lies below it
+bool underAny(const std::vector<std::string>& folders, const std::string& path);	// under one of the folders
 std::function<bool(const Item&)> sameDrive(const Item& it);	// true for the rows on its mount point
 void dropRows(const std::vector<bool>& drop);	// drops the marked rows (of g.rows) and groups left with one row

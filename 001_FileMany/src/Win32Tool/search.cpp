@@ -81,10 +81,7 @@ static time_t toTime(const YMDhms& d)
 
 static bool ignoredFolder(const std::string& path)
 {
-	for (auto& f : g.ignoreFolders)
-		if (path == f || (path.size() > f.size() && path.compare(0, f.size(), f) == 0 && (f == "/" || path[f.size()] == '/')))
-			return true;
-	return false;
+	return underAny(g.ignoreFolders, path);
 }
 
 static bool skipDir(const std::string& path, const std::string& name, const struct statx& st)

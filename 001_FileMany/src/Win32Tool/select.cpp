@@ -17,6 +17,11 @@ bool under(const std::string& folder, const std::string& path)
 		(path.size() == folder.size() || path[folder.size()] == '/'));
 }
 
+bool underAny(const std::vector<std::string>& folders, const std::string& path)
+{
+	return std::any_of(folders.begin(), folders.end(), [&](const std::string& f) { return under(f, path); });
+}
+
 // The drive of a path is the mount point (of /proc/self/mounts) that holds it.
 std::function<bool(const Item&)> sameDrive(const Item& it)
 {
@@ -120,9 +125,7 @@ W32EXPORT void InitialFolderSelect(const char16_t** notDelFolders, int32_t len)
 	eachGroup(-1, [](std::vector<Item*>& grp) {
 		if (std::any_of(grp.begin(), grp.end(), [](Item* it) { return !it->checked; }))
 			return;
-		auto keep = std::find_if(grp.begin(), grp.end(), [](Item* it) {
-			return std::none_of(deleteFolders.begin(), deleteFolders.end(), [it](const std::string& f) { return under(f, it->path); });
-		});
+		auto keep = std::find_if(grp.begin(), grp.end(), [](Item* it) { return !underAny(deleteFolders, it->path); });
 		setCheck(**(keep == grp.end() ? grp.begin() : keep), false);
 	});
 }
