@@ -71,6 +71,17 @@ namespace FileMany.Tests
             return rows;
         }
 
+        /// <summary>
+        /// Makes the call, closing each message box that it shows.
+        /// </summary>
+        public static void Dismissing(Action call)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) { if (f != FormMain._this) { f.Close(); break; } } };
+            timer.Start();
+            try { call(); } finally { timer.Dispose(); }
+        }
+
         public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "fm" + Guid.NewGuid().ToString("N").Substring(0, 8));

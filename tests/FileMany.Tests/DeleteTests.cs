@@ -135,6 +135,23 @@ namespace FileMany.Tests
         }
 
         [Fact]
+        public void ResultsThatCannotBeWrittenOrReadAreNotTakenAsDone()
+        {
+            string dir = Search("a/one.txt:same one", "b/one.txt:same one");
+            DoWorkEventArgs save = new DoWorkEventArgs(dir + "/gone/result.fmo");
+            App.Dismissing(() => App.Call("bgwSave_DoWork", null, save));
+            App.Call("bgwSave_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(save.Result, null, false));
+            Assert.False((bool)App.Field("_bSaved"));
+
+            App.Write(dir, "bad.fmo", "no results");
+            ((System.Windows.Forms.Button)App.Field("ButtonDelete")).Enabled = false;
+            Exception error = Record.Exception(() => App.Call("bgwLoad_DoWork", null, new DoWorkEventArgs(dir + "/bad.fmo")));
+            App.Dismissing(() => App.Call("bgwLoad_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, error?.InnerException, false)));
+            Assert.False(((System.Windows.Forms.Button)App.Field("ButtonDelete")).Enabled);
+            Assert.Equal(2, Win32Tool.TotalFile());
+        }
+
+        [Fact]
         public void FoldersHoldingTheSameFilesFormOneGroupWhoseFilesCheckAndClear()
         {
             string dir = Search("a/one.txt:same one", "b/one.txt:same one", "a/two.dat:same two", "b/two.dat:same two", "c/one.txt:same one");

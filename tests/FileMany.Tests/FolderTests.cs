@@ -2,8 +2,10 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace FileMany.Tests
@@ -43,6 +45,21 @@ namespace FileMany.Tests
             ((System.Windows.Forms.TabControl)App.Field("tabControl1")).SelectedIndex = (int)FormMain.TabIndex.Ignore;
             App.Call("すべて削除ToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Empty(IniFile.project.FoldersIgnore);
+        }
+
+        [Fact]
+        public void FilerSortsTheSizeColumnBySize()
+        {
+            string dir = Project();
+            App.Write(dir, "sub/x.txt", "");
+            App.Write(dir, "nine.txt", new string('9', 9 * 1024));
+            App.Write(dir, "ten.txt", new string('1', 10 * 1024));
+            FMFiler filer = new FMFiler();
+            filer.CreateControl();
+            filer.Columns.AddRange(new[] { new ColumnHeader(), new ColumnHeader(), new ColumnHeader(), new ColumnHeader() });
+            filer.UpdateList(dir);
+            typeof(FMFiler).GetMethod("FMFiler_ColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filer, new object[] { null, new ColumnClickEventArgs(3) });
+            Assert.Equal(new[] { "ten.txt", "nine.txt", "sub" }, filer.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         [Fact]

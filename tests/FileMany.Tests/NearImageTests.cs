@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace FileMany.Tests
@@ -71,6 +74,30 @@ namespace FileMany.Tests
             Win32Tool.PROGRESS_INFO p = new Win32Tool.PROGRESS_INFO();
             Win32Tool.GetProgress(ref p);
             Assert.Equal(new[] { 10, 10, 8, 8 }, new[] { p.hashGroup, p.hashGroupTotal, p.binGroup, p.binGroupTotal });
+        }
+
+        [Fact]
+        public void PreviewShowsEachPictureOfThePage()
+        {
+            App.Search("nearimage", MakeFolder());
+            List<string> ext = Settings.Default.GetPreviewExtList(true);
+            Win32Tool.SetPreviewExt(ext.ToArray(), ext.Count);
+            Win32Tool.ResetPreviewItems();
+            App.Form.Show();
+            // As a debugger runs it: a control touched from another thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                App.Form.UpdatePreview(0);
+                while (((BackgroundWorker)App.Field("BGWorkerPreview")).IsBusy) { Application.DoEvents(); }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                App.Form.Hide();
+            }
+            Assert.Equal(new[] { "200 x 150", "100 x 75", "200 x 150", "200 x 150", "200 x 150" },
+                ((Control)App.Field("FLPanelPreview")).Controls.Cast<Control>().SelectMany(p => p.Controls.Cast<PhotoBox>()).Select(b => b.checkBox.Text));
         }
 
         [Theory]

@@ -54,6 +54,9 @@ namespace FileMany.Tests
 
                 Serve(xml, name, installed);
                 Assert.False(version.Check());
+                // Versions compare part by part: the DotNetZip 1.16.0 beside the program is newer than 1.9.0.
+                Serve(xml, name.Replace("FileMany.exe", "DotNetZip.dll"), "1.9.0");
+                Assert.False(version.Check());
 
                 Serve(xml, "NotInstalled.exe", installed);
                 Assert.True(version.Check());

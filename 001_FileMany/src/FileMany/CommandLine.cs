@@ -79,6 +79,12 @@ namespace FileMany
                     continue;
                 }
 
+                // A switch that takes a value but ends the line has none, and is skipped.
+                if ((s == "-project" || s == "-folder" || s == "-output") && i + 1 >= LineArgs.Length)
+                {
+                    break;
+                }
+
                 switch (s)
                 {
                     case "-project":

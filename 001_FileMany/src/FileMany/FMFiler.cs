@@ -15,7 +15,7 @@ namespace FileMany
     class FMFiler : ListView
     {
         private int _sortColumn = 0;
-        private SortOrder _sortOrder;
+        private SortOrder _sortOrder = SortOrder.Ascending;
 
         protected override bool DoubleBuffered
         {
@@ -43,7 +43,7 @@ namespace FileMany
             Columns[_sortColumn].Text = RemoveMarker(Columns[_sortColumn].Text);
 
             // Each click flips the order; the first click on any column sorts descending because
-            // the order starts unset.
+            // the order starts ascending.
             if (_sortOrder == SortOrder.Descending)
             {
                 _sortOrder = SortOrder.Ascending;
@@ -84,7 +84,7 @@ namespace FileMany
                     foreach (DirectoryInfo d in di.GetDirectories())
                     {
                         ListViewItem sub = new ListViewItem(
-                            new string[] { d.Name, d.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), "<DIR>", "" }, 0);
+                            new string[] { d.Name, d.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), "<DIR>", "" }, 0) { Tag = -1L };
                         this.Items.Add(sub);
                     }
 
@@ -111,7 +111,7 @@ namespace FileMany
 
                         
                         ListViewItem sub = new ListViewItem(
-                            new string[] { f.Name, f.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), f.Extension, ToolFunction.GetSizeString(f.Length) }, imageListIndex);
+                            new string[] { f.Name, f.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), f.Extension, ToolFunction.GetSizeString(f.Length) }, imageListIndex) { Tag = f.Length };
                         this.Items.Add(sub);
                     }
                 }
@@ -164,8 +164,8 @@ namespace FileMany
                 }
             }
 
-            // Sizes are compared as text, so "9 KB" sorts after "10 KB".
-            int value = string.Compare(x_String, y_String);
+            // Sizes are compared by the length kept in each row's Tag, folders (-1) before files.
+            int value = col == 3 ? ((long)((ListViewItem)x).Tag).CompareTo((long)((ListViewItem)y).Tag) : string.Compare(x_String, y_String);
 
             if (sort == SortOrder.Ascending)
             {

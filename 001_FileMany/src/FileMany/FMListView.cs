@@ -418,6 +418,11 @@ namespace FileMany
         public void LoadData(string filename)
         {
             _loadTopIndex = IsTextOrCSV(filename) ? Win32Tool.LoadTextOrCSV(filename) : Win32Tool.Load(filename);
+            // The engine keeps the rows and returns -1 when the file is no results file or cannot be read.
+            if (_loadTopIndex < 0)
+            {
+                throw new InvalidDataException();
+            }
         }
 
         /// <summary>
@@ -434,13 +439,18 @@ namespace FileMany
 
         public void SaveData(string filename)
         {
+            bool saved;
             if (IsTextOrCSV(filename))
             {
-                Win32Tool.SaveTextOrCSV(filename);
+                saved = Win32Tool.SaveTextOrCSV(filename);
             }
             else
             {
-                Win32Tool.Save(filename, TopItem == null ? 0 : TopItem.Index);
+                saved = Win32Tool.Save(filename, TopItem == null ? 0 : TopItem.Index);
+            }
+            if (!saved)
+            {
+                throw new IOException();
             }
         }
 

@@ -15,8 +15,9 @@ namespace FileMany
     {
 
         /// <summary>
-        /// This holds the shared project object itself, so everything written to it in
-        /// buttonOK_Click changes the live settings as well as what IniFile.UpdateProject saves.
+        /// This holds the shared project object itself (after the reset button, a new one that only
+        /// OK puts in place), so everything written to it in buttonOK_Click changes the live
+        /// settings as well as what IniFile.UpdateProject saves.
         /// </summary>
         IniFile.ProjectIniInfo _project = IniFile.project;
 
@@ -873,8 +874,9 @@ namespace FileMany
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {
-                //リセットし
-                _project.ResetProject();
+                //リセットし (on a new object with the same folder lists, so that Cancel leaves the
+                //live project as it was and only OK puts it in place)
+                _project = new IniFile.ProjectIniInfo(_project.Name) { Folders = _project.Folders, FoldersIgnore = _project.FoldersIgnore, FoldersLock = _project.FoldersLock };
 
                 //設定値を再設定
                 this.InitControl();

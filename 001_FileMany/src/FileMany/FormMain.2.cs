@@ -323,12 +323,12 @@ namespace FileMany
 		private void bgwSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{//セーブ完了時
 			CloseWait();
-			_bSaved = true;
+			_bSaved = (bool)e.Result;
 		}
 
 		private void bgwSave_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Save((string)e.Argument);
+			e.Result = Save((string)e.Argument);
 		}
 
 		private bool Save(string filename, bool bShowMsg=true)
@@ -385,6 +385,11 @@ namespace FileMany
 			try {
 				fmListView.EndLoad();
 				fmExtFilter.EndLoad();
+				// A load that failed on the worker leaves the rows as they were and ends in the
+				// message below.
+				if (e.Error != null) {
+					throw e.Error;
+				}
 
 				List<string> extList = Settings.Default.GetPreviewExtList(true);
 				// The preview extension list is handed to Win32Tool again after loading, before

@@ -302,6 +302,7 @@ namespace FileMany
 				}
 				catch
 				{
+					result = false;
 				}
 			}
 			else

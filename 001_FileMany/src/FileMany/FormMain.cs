@@ -462,7 +462,7 @@ namespace FileMany
 
         /// <summary>
         /// Loads the pictures for the page already built. Every control was created on the UI
-        /// thread. The worker stops between thumbnails as soon as cancellation is asked for, so the
+        /// thread, so the pictures and texts are handed to them through Invoke. The worker stops between thumbnails as soon as cancellation is asked for, so the
         /// stop checks in UpdatePreview end quickly.
         /// </summary>
         private void BGWorkerPreview_DoWork(object sender, DoWorkEventArgs e)
@@ -480,26 +480,33 @@ namespace FileMany
                         switch (ext)
                         {
                             case ".PDF":
-                                photoBox.browser.AllowWebBrowserDrop = false;
-                                photoBox.browser.IsWebBrowserContextMenuEnabled = false;
-                                photoBox.browser.WebBrowserShortcutsEnabled = false;
-                                // The fragment after the path asks the browser's PDF viewer to
-                                // hide its toolbar and side panels and to fit the page to the
-                                // width.
-                                photoBox.browser.Url = new Uri(fileName + "#toolbar=0&navpanes=0&view=FitH&scrollbar=1");
-                                photoBox.browser.Refresh();
-                                System.IO.FileInfo fi = new System.IO.FileInfo(fileName);
-                                photoBox.checkBox.Text = ToolFunction.GetSizeString(fi.Length);
+                                Invoke((MethodInvoker)delegate
+                                {
+                                    photoBox.browser.AllowWebBrowserDrop = false;
+                                    photoBox.browser.IsWebBrowserContextMenuEnabled = false;
+                                    photoBox.browser.WebBrowserShortcutsEnabled = false;
+                                    // The fragment after the file's address asks the browser's PDF
+                                    // viewer to hide its toolbar and side panels and to fit the
+                                    // page to the width.
+                                    photoBox.browser.Url = new Uri(new Uri(fileName).AbsoluteUri + "#toolbar=0&navpanes=0&view=FitH&scrollbar=1");
+                                    photoBox.browser.Refresh();
+                                    System.IO.FileInfo fi = new System.IO.FileInfo(fileName);
+                                    photoBox.checkBox.Text = ToolFunction.GetSizeString(fi.Length);
+                                });
                                 break;
                             case ".PSD":
                             case ".MAG":
                                 try
                                 {
-                                    pBox.Image = ToolFunction.LoadImage(fileName);
-                                    if (pBox.Image != null)
+                                    Image image = ToolFunction.LoadImage(fileName);
+                                    Invoke((MethodInvoker)delegate
                                     {
-                                        photoBox.checkBox.Text = pBox.Image.Width.ToString() + " x " + pBox.Image.Height.ToString();
-                                    }
+                                        pBox.Image = image;
+                                        if (pBox.Image != null)
+                                        {
+                                            photoBox.checkBox.Text = pBox.Image.Width.ToString() + " x " + pBox.Image.Height.ToString();
+                                        }
+                                    });
                                 }
                                 catch
                                 {
@@ -509,22 +516,26 @@ namespace FileMany
                                 if (ToolFunction.CanLoadPictureBoxImage(ext) == true)
                                 {
                                     int width, height;
-                                    pBox.Image = ToolFunction.GetThumbnail(
+                                    Image thumbnail = ToolFunction.GetThumbnail(
                                         fileName, Settings.Default.PreviewWidth,
                                         Settings.Default.PreviewHeight, out width, out height);
-                                    if (pBox.Image == null)
+                                    if (thumbnail == null)
                                     {
                                         break;
                                     }
-                                    // Zoom is kept even though the thumbnail is already scaled.
-                                    pBox.SizeMode = PictureBoxSizeMode.Zoom; //AutoSizeにすると落ちる場合がある
-                                    try
+                                    Invoke((MethodInvoker)delegate
                                     {
-                                        photoBox.checkBox.Text = width.ToString() + " x " + height.ToString();
-                                    }
-                                    catch (Exception)
-                                    {
-                                    }
+                                        pBox.Image = thumbnail;
+                                        // Zoom is kept even though the thumbnail is already scaled.
+                                        pBox.SizeMode = PictureBoxSizeMode.Zoom; //AutoSizeにすると落ちる場合がある
+                                        try
+                                        {
+                                            photoBox.checkBox.Text = width.ToString() + " x " + height.ToString();
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
+                                    });
                                     break;
                                 }
                                 // Extensions that the built-in loader cannot read are passed to
@@ -536,11 +547,15 @@ namespace FileMany
 
                                     if (bmp != null)
                                     {
-                                        pBox.Image = ToolFunction.GetThumbnail(bmp, Settings.Default.PreviewWidth, Settings.Default.PreviewHeight);
-                                        if (pBox.Image != null)
+                                        Image thumbnail = ToolFunction.GetThumbnail(bmp, Settings.Default.PreviewWidth, Settings.Default.PreviewHeight);
+                                        Invoke((MethodInvoker)delegate
                                         {
-                                            photoBox.checkBox.Text = bmp.Width.ToString() + " x " + bmp.Height.ToString();
-                                        }
+                                            pBox.Image = thumbnail;
+                                            if (pBox.Image != null)
+                                            {
+                                                photoBox.checkBox.Text = bmp.Width.ToString() + " x " + bmp.Height.ToString();
+                                            }
+                                        });
                                         bmp.Dispose();
                                     }
                                 }
@@ -551,12 +566,15 @@ namespace FileMany
                         {
                             try
                             {
-                                // Images smaller than the box in both directions are centered at
-                                // their real size rather than stretched up by Zoom.
-                                if (pBox.Image.Width < Settings.Default.PreviewWidth && pBox.Image.Height < Settings.Default.PreviewHeight)
+                                Invoke((MethodInvoker)delegate
                                 {
-                                    pBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                                }
+                                    // Images smaller than the box in both directions are centered
+                                    // at their real size rather than stretched up by Zoom.
+                                    if (pBox.Image.Width < Settings.Default.PreviewWidth && pBox.Image.Height < Settings.Default.PreviewHeight)
+                                    {
+                                        pBox.SizeMode = PictureBoxSizeMode.CenterImage;
+                                    }
+                                });
                             }
                             catch (Exception)
                             {

@@ -292,7 +292,7 @@ namespace FileMany
 		// アプリケーション名の正当性をチェックする
 		static public string GetAppFileName(string filename)
 		{
-			int p = filename.IndexOf(".exe");
+			int p = filename.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
 			if (p >= 0)
 			{
 				return filename.Substring(0, p+4);		// ".exe" の長さが 4
@@ -576,7 +576,7 @@ namespace FileMany
 		// PictureBoxで直接ロード出来る拡張子か？
 		static public bool CanLoadPictureBoxImage(string ext)
 		{
-			if (".BMP|.DIB|.GIF|.ICO|.JPG|.JPEG|.MAG|.PSD|.PNG|.TIF|.TIFF|.WMF|".IndexOf(ext.ToUpper()) >= 0)
+			if ("|.BMP|.DIB|.GIF|.ICO|.JPG|.JPEG|.MAG|.PSD|.PNG|.TIF|.TIFF|.WMF|".IndexOf("|" + ext.ToUpper() + "|") >= 0)
 			{
 				return true;
 			}
@@ -668,6 +668,8 @@ namespace FileMany
 					{
 						width = (int)(((double)height/(double)bmp.Height) * bmp.Width);
 					}
+					if (height <= 0) height = 1;
+					if (width <= 0) width = 1;
 
 					Bitmap img = new Bitmap(width, height);
 					using (Graphics g = Graphics.FromImage(img))
@@ -732,6 +734,7 @@ namespace FileMany
 					Settings.Default.Language  = "en";
 					break;
 			}
+            dlg.Dispose();
         }
 
 		static public bool IsUpperFolder(string folderA, string folderB)

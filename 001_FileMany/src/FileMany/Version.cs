@@ -86,7 +86,7 @@ namespace FileMany
 					string baseName = AppDomain.CurrentDomain.BaseDirectory + filename;
 					if (File.Exists(baseName))
 					{
-						if (FileVersionInfo.GetVersionInfo(baseName).FileVersion.CompareTo(VersionNumber) == -1)
+						if (new System.Version(FileVersionInfo.GetVersionInfo(baseName).FileVersion).CompareTo(new System.Version(VersionNumber)) == -1)
 						{
 							bUpdate = true;
 							break;

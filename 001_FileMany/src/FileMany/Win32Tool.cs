@@ -31,7 +31,7 @@ namespace FileMany
             [MarshalAs(UnmanagedType.I8)] long max,
             [MarshalAs(UnmanagedType.Bool)] bool sizeall,
             [MarshalAs(UnmanagedType.Bool)] bool nomax,
-            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 4)] string[] texts,
+            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 6)] string[] texts,
             [MarshalAs(UnmanagedType.I4)] int len);
         [DllImport("Win32Tool.dll")]
         public static extern void LockAll(
@@ -208,11 +208,11 @@ namespace FileMany
         public static extern void Initialize(
             IntPtr hwnd,
             [MarshalAs(UnmanagedType.Struct)] ref PROJECT_INFO info,
-            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 2)] string[] filesExt,
+            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 3)] string[] filesExt,
             [MarshalAs(UnmanagedType.I4)] int lenExt,
-            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 4)] string[] filesExtNG,
+            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 5)] string[] filesExtNG,
             [MarshalAs(UnmanagedType.I4)] int lenExtNG,
-            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 6)] string[] ignoreFolder,
+            [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 7)] string[] ignoreFolder,
             [MarshalAs(UnmanagedType.I4)] int lenIgnoreFolder);
         [DllImport("Win32Tool.dll")]
         public static extern void SetDeleteWildCard(
@@ -231,14 +231,14 @@ namespace FileMany
         public static extern bool CheckGroupLost(
             [MarshalAs(UnmanagedType.I4)] int index);
         [DllImport("Win32Tool.dll")]
-        public static extern void Save(
+        public static extern bool Save(
             [MarshalAs(UnmanagedType.LPWStr)] string filename,
             [MarshalAs(UnmanagedType.I4)] int topIndex);
         [DllImport("Win32Tool.dll")]
         public static extern int Load(
             [MarshalAs(UnmanagedType.LPWStr)] string filename);
         [DllImport("Win32Tool.dll")]
-        public static extern void SaveTextOrCSV(
+        public static extern bool SaveTextOrCSV(
             [MarshalAs(UnmanagedType.LPWStr)] string filename);
         [DllImport("Win32Tool.dll")]
         public static extern int LoadTextOrCSV(

@@ -21,13 +21,16 @@ static std::vector<std::string> split(const std::string& line, char sep, size_t 
 
 // First line "FileMany results\tsearchType\ttopIndex", then a line per row:
 // group, checked, locked, size, create time, update time (seconds since 1970), rate, hash, full path; tab separated.
-W32EXPORT void Save(const char16_t* filename, int32_t topIndex)
+// Returns false when the file could not be written.
+W32EXPORT int32_t Save(const char16_t* filename, int32_t topIndex)
 {
 	std::ofstream out(normPath(filename), std::ios::trunc);
 	out << resultsHead << '\t' << g.info.searchType << '\t' << topIndex << '\n';
 	for (auto& it : g.rows)
 		out << it.group << '\t' << it.checked << '\t' << it.locked << '\t' << it.size << '\t' << it.ctime << '\t'
 			<< it.mtime << '\t' << it.rate << '\t' << it.hash << '\t' << it.path << '\n';
+	out.close();
+	return !out.fail();
 }
 
 // Reads what Save wrote in place of the rows; returns the saved top index, -1 when the file is no results file.
@@ -70,7 +73,7 @@ static bool isCsv(const std::string& path)
 
 // A header line, then a line per row: the list's columns (size in bytes, dates as the list shows them), check and
 // lock (1/0); tab separated, or for .csv comma separated with every field in quotes.
-W32EXPORT void SaveTextOrCSV(const char16_t* filename)
+W32EXPORT int32_t SaveTextOrCSV(const char16_t* filename)
 {
 	std::string path = normPath(filename);
 	bool csv = isCsv(path);
@@ -90,6 +93,8 @@ W32EXPORT void SaveTextOrCSV(const char16_t* filename)
 	for (auto& it : g.rows)
 		line({it.name(), it.folder(), std::to_string(it.size), dateString(it.mtime), dateString(it.ctime), it.hash,
 			std::to_string(it.group), it.checked ? "1" : "0", it.locked ? "1" : "0"});
+	out.close();
+	return !out.fail();
 }
 
 // Splits a CSV line whose fields may be quoted ("" inside quotes is a quote).
