@@ -462,8 +462,9 @@ namespace FileMany
 
         /// <summary>
         /// Loads the pictures for the page already built. Every control was created on the UI
-        /// thread, so the pictures and texts are handed to them through Invoke. The worker stops between thumbnails as soon as cancellation is asked for, so the
-        /// stop checks in UpdatePreview end quickly.
+        /// thread, so the pictures and texts are handed to them through Invoke. The worker stops
+        /// between thumbnails as soon as cancellation is asked for, so the stop checks in
+        /// UpdatePreview end quickly.
         /// </summary>
         private void BGWorkerPreview_DoWork(object sender, DoWorkEventArgs e)
         {
