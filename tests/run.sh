@@ -11,7 +11,7 @@ if [ -z "$DISPLAY" ]; then
   until xdpyinfo -display :$n >/dev/null 2>&1; do sleep 0.1; done
   export DISPLAY=:$n
 fi
-dotnet build 001_FileMany/FileMany.csproj -nologo -v q && dotnet build 002_FileManyUpdate/FileManyUpdate.csproj -nologo -v q || exit 1
+dotnet build FileMany/FileMany.csproj -nologo -v q && dotnet build FileManyUpdate/FileManyUpdate.csproj -nologo -v q || exit 1
 dotnet test tests/FileMany.Tests/FileMany.Tests.csproj -nologo 2>&1 | tee /tmp/filemany-test.log
 rc=$?
 line=$(grep -E 'Passed!|Failed!' /tmp/filemany-test.log | tail -1)
