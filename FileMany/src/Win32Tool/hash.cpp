@@ -77,17 +77,17 @@ void dropHashCache()
 	loaded = false;
 }
 
-void useHashAlgo(int a, int b)
+void useHashAlgo(int newAlg, int newBase)
 {
-	if (a != alg)
+	if (newAlg != alg)
 	{
 		saveCache();
 		dropHashCache();
-		alg = a;
+		alg = newAlg;
 		if (memory)
 			loadCache();
 	}
-	base = b;
+	base = newBase;
 }
 
 // Runs f on the loaded cache; without MemoryHash the cache is saved and let go afterwards.
@@ -226,7 +226,7 @@ W32EXPORT void CheckHash()
 			std::vector<std::vector<int>> parts{grp};
 			int64_t n = g.hashSize;
 			// A shadow drive's file has only its full hash.
-			if (n > 0 && g.files[grp[0]].length >= int64_t(g.hashMinSize) && g.files[grp[0]].length > n &&
+			if (n > 0 && g.files[grp[0]].length >= g.hashMinSize && g.files[grp[0]].length > n &&
 				std::none_of(grp.begin(), grp.end(), [](int i) { return g.files[i].item.shadow; }))
 			{
 				parts = split(parts, [n](const Found& f) { return hashOf(1, f, f.offset, n); });

@@ -20,7 +20,7 @@ static std::string normExt(const char16_t* e)
 	return s;
 }
 
-static std::vector<std::string> extList(const char16_t** list, int len, bool ext)
+static std::vector<std::string> normList(const char16_t** list, int len, bool ext)
 {
 	std::vector<std::string> out;
 	for (int i = 0; i < len; i++)
@@ -32,9 +32,9 @@ W32EXPORT void Initialize(void*, const PROJECT_INFO* info, const char16_t** file
 	const char16_t** filesExtNG, int32_t lenExtNG, const char16_t** ignoreFolder, int32_t lenIgnoreFolder)
 {
 	g.info = *info;
-	g.extAny = extList(filesExt, lenExt, true);
-	g.extNG = extList(filesExtNG, lenExtNG, true);
-	g.ignoreFolders = extList(ignoreFolder, lenIgnoreFolder, false);
+	g.extAny = normList(filesExt, lenExt, true);
+	g.extNG = normList(filesExtNG, lenExtNG, true);
+	g.ignoreFolders = normList(ignoreFolder, lenIgnoreFolder, false);
 	clearResults();
 	linksSeen.clear();
 	g.progress.reset();
