@@ -18,8 +18,8 @@ namespace FileManyUpdate
             if (args[0] != "-start")
                 return;
 
-            string path_dest = AppDomain.CurrentDomain.BaseDirectory;
-            string path_source = Path.GetDirectoryName(Path.GetDirectoryName(path_dest));
+            string updateFolder = AppDomain.CurrentDomain.BaseDirectory;
+            string installFolder = Path.GetDirectoryName(Path.GetDirectoryName(updateFolder));
 
             // Wait until every FileMany process exits, polling twice a second, so its files can be
             // overwritten.
@@ -30,23 +30,23 @@ namespace FileManyUpdate
             }
 
 
-            // get all file from dest
+            // copy every file and folder of the update into the install folder
             try
             {
-                foreach (string ff in Directory.GetFiles(path_dest))
+                foreach (string file in Directory.GetFiles(updateFolder))
                 {
                     // Skip this running helper's own executable, compared case-insensitively.
-                    if (String.Compare(ff, Application.ExecutablePath, true) != 0)
+                    if (String.Compare(file, Application.ExecutablePath, true) != 0)
                     {
-                        string dest_path = path_source + "\\" + Path.GetFileName(ff);
-                        File.Copy(ff, dest_path, true);
+                        string targetPath = installFolder + "\\" + Path.GetFileName(file);
+                        File.Copy(file, targetPath, true);
                     }
                 }
 
-                foreach (string dd in Directory.GetDirectories(path_dest))
+                foreach (string dir in Directory.GetDirectories(updateFolder))
                 {
-                    string dest_path = path_source + "\\" + Path.GetFileName(dd);
-                    FileSystem.CopyDirectory(dd, dest_path, true);
+                    string targetPath = installFolder + "\\" + Path.GetFileName(dir);
+                    FileSystem.CopyDirectory(dir, targetPath, true);
                 }
             }
             catch (Exception ex)
@@ -56,7 +56,7 @@ namespace FileManyUpdate
                 MessageBox.Show(ex.Message, "FileMany Update");
             }
 
-            Process.Start(Path.Combine(path_source, "FileMany.exe"));
+            Process.Start(Path.Combine(installFolder, "FileMany.exe"));
         }
 
         /// <summary>
