@@ -9,7 +9,7 @@ namespace FileMany
     /// Color table for the dark tool strips; the static fields let the gradient be changed at
     /// runtime for every renderer that uses this table.
     /// </summary>
-    public class Cuprre : ProfessionalColorTable  
+    public class ToolStripColorTable : ProfessionalColorTable  
     {  
         public static Color gToolStripGradientBegin = Color.DimGray;
         public static Color gToolStripGradientMiddle = Color.FromArgb(32, 32, 32);
