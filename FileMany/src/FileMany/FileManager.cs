@@ -178,8 +178,8 @@ namespace FileMany
 			switch (IniFile.project.SearchSizeType)
 			{
 				case 0:
-					this._sizeMin = (long)IniFile.project.SearchMin;
-					this._sizeMax = (long)IniFile.project.SearchMax;
+					this._sizeMin = IniFile.project.SearchMin;
+					this._sizeMax = IniFile.project.SearchMax;
 					break;
 
 				case 1:
@@ -286,14 +286,13 @@ namespace FileMany
 			{
 				try
 				{
-					NetShare.SHARE_INFO_1[] netShares = NetShare.GetNetShares(dir);
-					foreach (NetShare.SHARE_INFO_1 share in netShares)
+					foreach (NetShare.SHARE_INFO_1 share in NetShare.GetNetShares(dir))
 					{
-						string text = share.ToString();
+						string shareName = share.ToString();
 						// Shares whose name contains '$' (administrative and hidden shares) are
 						// skipped. The first share whose search fails stops the loop and makes the
 						// result false.
-						if (text.IndexOf('$') < 0 && !Win32Tool.SearchDirectory(dir + "\\" + text, subfolder, presearch))
+						if (shareName.IndexOf('$') < 0 && !Win32Tool.SearchDirectory(dir + "\\" + shareName, subfolder, presearch))
 						{
 							result = false;
 							break;

@@ -70,7 +70,7 @@ namespace FileMany
 
             // These buttons are disabled even when the user is only asked about stopping, so they
             // stay off until the worker's completion handler restores them.
-            tabControl2.SelectedIndex = 1;
+            tabControl2.SelectedIndex = (int)TabIndex.SlidePreview;
             ButtonPause.Enabled = true;
             ButtonDelete.Enabled = false;
             ButtonCheckClear.Enabled = false;
@@ -311,13 +311,13 @@ namespace FileMany
                 DoSearch();
             } else { _commandline.Enable = false; _commandline.Exit = false; }
         }
-        private void SetTitle( string @add = "" )
+        private void SetTitle( string suffix = "" )
         {
             string pause = "";
             if( Win32Tool.IsPause() == true ) { pause = " [" + Resource.PauseMessage + "]"; }
             // IntPtr.Size is 4 in a 32-bit process and 8 in a 64-bit one, so the title shows which
             // build is running.
-            Text = Resource.Title + ToolFunction.GetVersion() + (IntPtr.Size == 4 ? " 32bit" : " 64bit" ) + pause + " " + add;
+            Text = Resource.Title + ToolFunction.GetVersion() + (IntPtr.Size == 4 ? " 32bit" : " 64bit" ) + pause + " " + suffix;
         }
         private void DoHelp()
         {
@@ -496,8 +496,8 @@ namespace FileMany
             if( BGWorkerDelete.CancellationPending ) { e.Cancel = true; return; }
         }
         /// <summary>
-        /// Visits only rows with column 0 true and column 2 false, and passes each row's column 1
-        /// path to RemoveZeroFolder; cancellation is checked between rows.
+        /// Visits only rows that are searched and not locked, and passes each row's folder to
+        /// RemoveZeroFolder; cancellation is checked between rows.
         /// </summary>
         private void SearchAndDeleteZeroFolder()
         {
@@ -506,9 +506,9 @@ namespace FileMany
             {
                 Application.DoEvents();
                 if( BGWorkerDelete.CancellationPending ) { return; }
-                if( (bool)dgvr.Cells[0].Value == true && ((bool)dgvr.Cells[2].Value) == false )
+                if( (bool)dgvr.Cells[(int)SearchFolderColumn.Search].Value == true && ((bool)dgvr.Cells[(int)SearchFolderColumn.Lock].Value) == false )
                 {
-                    ToolFunction.RemoveZeroFolder( (string)dgvr.Cells[1].Value );
+                    ToolFunction.RemoveZeroFolder( (string)dgvr.Cells[(int)SearchFolderColumn.Folder].Value );
                 }
             }
         }
@@ -571,20 +571,20 @@ namespace FileMany
         /// </summary>
         public void DeleteOutputItem( bool bCtrl = false, bool bShift = false )
         {
-            List<int> array = fmListView.GetSelectedItemIndex();
-            if( array.Count > 0 )
+            List<int> selectedIndexes = fmListView.GetSelectedItemIndex();
+            if( selectedIndexes.Count > 0 )
             {
                 int type = 0;
                 if( bCtrl == true && Settings.Default.ShortcutCTRLDelete == true ) { type = 0; }
                 else if( bShift == true && Settings.Default.ShortcutShiftDelete == true ) { type = 1; }
                 else
                 {
-                    List<string> list = new List<string>();
-                    foreach( int i in array ) {
+                    List<string> fileNames = new List<string>();
+                    foreach( int i in selectedIndexes ) {
                         string name = "";
-                        if( Win32Tool.GetItemFullName( i, ref name ) == true ) { list.Add( name ); }
+                        if( Win32Tool.GetItemFullName( i, ref name ) == true ) { fileNames.Add( name ); }
                     }
-                    FormDeleteType frm = new FormDeleteType( list );
+                    FormDeleteType frm = new FormDeleteType( fileNames );
                     if( frm.ShowDialog() != DialogResult.OK ) { return; }
                     type = frm.type;
                 }
@@ -595,7 +595,7 @@ namespace FileMany
                 CancelPreview();
 
                 List<int> deleteList = new List<int>();
-                foreach( int idx in array ) {
+                foreach( int idx in selectedIndexes ) {
                     string filePath = "";
                     if( Win32Tool.GetItemFullName( idx, ref filePath ) == true )
                     {

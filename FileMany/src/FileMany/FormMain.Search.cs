@@ -28,9 +28,8 @@ namespace FileMany
 					DeleteFolder(folderPath);
 					// Find searches the whole tree by node key. Every node with this path is
 					// unchecked, because a path can appear more than once.
-					TreeNode[] array = treeView.Nodes.Find(folderPath, true);
-					foreach (TreeNode node2 in array) {
-						node2.Checked = false;
+					foreach (TreeNode node in treeView.Nodes.Find(folderPath, true)) {
+						node.Checked = false;
 					}
 				}
 				treeView.Refresh();
@@ -59,7 +58,7 @@ namespace FileMany
 
 				case (int)TabIndex.Lock:
 					if (DGVFolderLock.SelectedRows.Count > 0) {
-						ToolFunction.KickURL(Env.ReplaceDesktop((string)DGVFolderLock.SelectedRows[0].Cells[(int)FolderListCol.path].Value));
+						ToolFunction.KickURL(Env.ReplaceDesktop((string)DGVFolderLock.SelectedRows[0].Cells[(int)FolderLockListCol.path].Value));
 					}
 					break;
 
@@ -85,7 +84,7 @@ namespace FileMany
 
 				case (int)TabIndex.Lock:
 					if (DGVFolderLock.SelectedRows.Count > 0) {
-						ToolFunction.ShowProperties(Env.ReplaceDesktop((string)DGVFolderLock.SelectedRows[0].Cells[(int)FolderListCol.path].Value));
+						ToolFunction.ShowProperties(Env.ReplaceDesktop((string)DGVFolderLock.SelectedRows[0].Cells[(int)FolderLockListCol.path].Value));
 					}
 					break;
 
@@ -114,8 +113,7 @@ namespace FileMany
 					if (folderPath == Env.DESKTOP) {
 						treeView.Nodes[0].Checked = false;
 					} else {
-						TreeNode[] array = treeView.Nodes.Find(folderPath, true);
-						foreach (TreeNode node in array) {
+						foreach (TreeNode node in treeView.Nodes.Find(folderPath, true)) {
 							node.Checked = false;
 							// After a child is unchecked, the parent's check state has to be
 							// worked out again.
@@ -135,7 +133,7 @@ namespace FileMany
 			} else {
 				List<string> folderList = new List<string>();
 				foreach (DataGridViewRow row in DGVFolderLock.SelectedRows) {
-					folderList.Add((string)row.Cells[(int)FolderListCol.path].Value);
+					folderList.Add((string)row.Cells[(int)FolderLockListCol.path].Value);
 				}
 
 				foreach (string folderPath in folderList) {
@@ -164,44 +162,44 @@ namespace FileMany
 
 		private void DGVFolder_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			string[] s = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+			string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 
 			//ドライブレターのみの場合のみ末尾の'\\'を削除する
-			for (int i = 0; i < s.Length; i++) {
+			for (int i = 0; i < paths.Length; i++) {
 				// A bare drive root such as "C:\\" (3 chars) loses its backslash and becomes "C:".
 				// Longer paths are left as they are.
-				if (s[i].Length == 3)
-					s[i] = s[i].Replace("\\", "");
+				if (paths[i].Length == 3)
+					paths[i] = paths[i].Replace("\\", "");
 			}
 
 			if (sender == DGVFolder) {
-				foreach (string str in s) {
+				foreach (string path in paths) {
 					//フォルダならそう、ファイルなら親フォルダを取得する
-					if (System.IO.Directory.Exists(str))
-						AddFolder(str);
+					if (System.IO.Directory.Exists(path))
+						AddFolder(path);
 					else
-						AddFolder(ToolFunction.GetDirectoryName(str));
+						AddFolder(ToolFunction.GetDirectoryName(path));
 				}
 			} else if (sender == DGVFolderIgnore) {
-				foreach (string str in s) {
+				foreach (string path in paths) {
 					//フォルダならそう、ファイルなら親フォルダを取得する
-					if (System.IO.Directory.Exists(str))
-						AddFolderIgnore(str);
+					if (System.IO.Directory.Exists(path))
+						AddFolderIgnore(path);
 					else
-						AddFolderIgnore(ToolFunction.GetDirectoryName(str));
+						AddFolderIgnore(ToolFunction.GetDirectoryName(path));
 				}
 			} else if (sender == DGVFolderLock) {
-				foreach (string str in s) {
+				foreach (string path in paths) {
 					//フォルダならそう、ファイルなら親フォルダを取得する
-					if (System.IO.Directory.Exists(str))
-						AddFolderLock(str);
+					if (System.IO.Directory.Exists(path))
+						AddFolderLock(path);
 					else
-						AddFolderLock(ToolFunction.GetDirectoryName(str));
+						AddFolderLock(ToolFunction.GetDirectoryName(path));
 				}
 			}
 			
 			// The tree is updated from the paths after the drive-root trimming above.
-			treeView.UpdateTreeViewFromDragDrop(treeView.Nodes, s);
+			treeView.UpdateTreeViewFromDragDrop(treeView.Nodes, paths);
 		}
 
 		private void DGVFolder_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
@@ -219,35 +217,34 @@ namespace FileMany
 		{//comboの初期化
 
 			ComboProject.Items.Clear();
-			foreach (string str in IniFile.GetProjectList()) {
+			foreach (string projectName in IniFile.GetProjectList()) {
 				// The first project's stored Japanese name is shown under its English resource
 				// name when the language is "en".
-				if (Settings.Default.Language == "en" && str == "通常検索")
+				if (Settings.Default.Language == "en" && projectName == "通常検索")
 					ComboProject.Items.Add(Resource.Project1stName);
 				else
-					ComboProject.Items.Add(str);
+					ComboProject.Items.Add(projectName);
 			}
 			// The last two items are the New and Edit entries. ComboProject_SelectedIndexChanged
 			// finds them as Count-2 and Count-1, so they must stay last.
 			ComboProject.Items.Add("  " + Resource.ProjectNew);
 			ComboProject.Items.Add("  " + Resource.ProjectEdit);
 
-			int n = IniFile.GetCurrentProjectIndex();
-			ComboProject.SelectedIndex = n;
+			ComboProject.SelectedIndex = IniFile.GetCurrentProjectIndex();
 		}
 
 		private bool SelectProject(string name)
 		{//名前を指定してプロジェクトを選択
 
-			int n = 0;
-			foreach (String str in ComboProject.Items) {
+			int index = 0;
+			foreach (String itemText in ComboProject.Items) {
 				// The match ignores case. The first matching item wins, and false means no item
 				// matched.
-				if ((string.Compare(str, name, true)) == 0) {
-					ComboProject.SelectedIndex = n;
+				if ((string.Compare(itemText, name, true)) == 0) {
+					ComboProject.SelectedIndex = index;
 					return true;
 				}
-				n++;
+				index++;
 			}
 			return false;
 		}
@@ -520,19 +517,19 @@ namespace FileMany
 			tabControl2.TabPages[1].ImageIndex = 1;
 
 			//外部ディスプレイから切って、もどってきた場合にディスプレイ外になったら初期化する
-			Rectangle and_rec = new Rectangle(Settings.Default.FormMainLocation, Settings.Default.FormMainClientSize);
+			Rectangle savedBounds = new Rectangle(Settings.Default.FormMainLocation, Settings.Default.FormMainClientSize);
 			// The saved bounds are used only if one screen fully contains them. Otherwise the
 			// designer's default position is kept, so the window cannot open off-screen after a
 			// display is removed.
-			bool and_flag = false;
-			foreach (Screen s in System.Windows.Forms.Screen.AllScreens) {
-				if (s.Bounds.Contains(and_rec)) {
-					and_flag = true;
+			bool isOnScreen = false;
+			foreach (Screen screen in System.Windows.Forms.Screen.AllScreens) {
+				if (screen.Bounds.Contains(savedBounds)) {
+					isOnScreen = true;
 					break;
 				}
 			}
 
-			if (and_flag) {
+			if (isOnScreen) {
 				this.Location = Settings.Default.FormMainLocation;
 				this.ClientSize = Settings.Default.FormMainClientSize;
 			}
@@ -585,13 +582,13 @@ namespace FileMany
 			splitContainerMainRight.SplitterDistance = Settings.Default.SplitterDistanceMainRight;
 
 			//重複検索結果のセパレータ位置復旧
-			tabControl2.SelectedIndex = 1;
+			tabControl2.SelectedIndex = (int)TabIndex.SlidePreview;
 			splitContainerDupFile.SplitterDistance = Settings.Default.SplitterDistanceDupFile;
 			tabControl2.SelectedIndex = 0;
 
 			if (!string.IsNullOrEmpty(Settings.Default.AddressAutoCompleteSource)) {
-				foreach (string str in Settings.Default.AddressAutoCompleteSource.Split(new string[] {"\r\n"}, StringSplitOptions.RemoveEmptyEntries)) {
-					ComboBoxAddress.Items.Add(str);
+				foreach (string address in Settings.Default.AddressAutoCompleteSource.Split(new string[] {"\r\n"}, StringSplitOptions.RemoveEmptyEntries)) {
+					ComboBoxAddress.Items.Add(address);
 					// At most 40 saved addresses are loaded into the combo.
 					if (ComboBoxAddress.Items.Count >= 40)
 						break;
@@ -657,12 +654,12 @@ namespace FileMany
 		/// </summary>
 		private int GetDuplicateIndex(List<string> list)
 		{
-			foreach (string str in list) {
+			foreach (string entry in list) {
 
-				string target = str.Replace('/', '\\') + "\\";
+				string target = entry.Replace('/', '\\') + "\\";
 				int index = 0;
-				foreach (string str2 in list) {
-					if (str2.Replace('/', '\\').IndexOf(target, StringComparison.CurrentCultureIgnoreCase) >= 0) {
+				foreach (string other in list) {
+					if (other.Replace('/', '\\').IndexOf(target, StringComparison.CurrentCultureIgnoreCase) >= 0) {
 						return index;
 					}
 					index++;
@@ -682,15 +679,15 @@ namespace FileMany
 			//検索フォルダのリストアップ
 			foreach (DataGridViewRow row in DGVFolder.Rows) {
 				if ((bool)row.Cells[(int)FolderListCol.use].Value == true) {
-					string filename = (string)row.Cells[(int)FolderListCol.path].Value;
-					bool subDIr = (bool)row.Cells[(int)FolderListCol.dirSub].Value;
+					string listedPath = (string)row.Cells[(int)FolderListCol.path].Value;
+					bool includeSub = (bool)row.Cells[(int)FolderListCol.dirSub].Value;
 
-					string filename2 = Env.ReplaceDesktop(filename);
+					string folderPath = Env.ReplaceDesktop(listedPath);
 					// A folder listed twice is added once, and the first row's subfolder setting
 					// is kept.
-					if (dirList.IndexOf(filename2) == -1) {
-						dirList.Add(filename2);
-						dirSubList.Add(subDIr);
+					if (dirList.IndexOf(folderPath) == -1) {
+						dirList.Add(folderPath);
+						dirSubList.Add(includeSub);
 					}
 				}
 
@@ -698,8 +695,8 @@ namespace FileMany
 			
 			//コマンドラインでの指定フォルダを登録する
 			if (_commandline.Enable && _commandline.Folders != null && _commandline.Folders.Length > 0) {
-				foreach (string str in _commandline.Folders) {
-					dirList.Add(str);
+				foreach (string folder in _commandline.Folders) {
+					dirList.Add(folder);
 					// Command-line folders always include subfolders and skip the duplicate check
 					// above. The nested-path pass below still applies to them.
 					dirSubList.Add(true);
@@ -707,16 +704,16 @@ namespace FileMany
 			}
 
 			//重複フォルダを削除する
-			int indexRet;
+			int nestedIndex;
 			// Entries are removed until no nested entry remains. dirList and dirSubList are
 			// removed at the same index, so they stay paired.
 			do {
-				indexRet = GetDuplicateIndex(dirList);
-				if (indexRet >= 0) {
-					dirList.RemoveAt(indexRet);
-					dirSubList.RemoveAt(indexRet);
+				nestedIndex = GetDuplicateIndex(dirList);
+				if (nestedIndex >= 0) {
+					dirList.RemoveAt(nestedIndex);
+					dirSubList.RemoveAt(nestedIndex);
 				}
-			} while (indexRet >= 0);
+			} while (nestedIndex >= 0);
 
 			// The total counts folders after nesting is removed. _progressFolder runs up to it
 			// once per pass.

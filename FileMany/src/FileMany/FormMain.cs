@@ -51,7 +51,7 @@ namespace FileMany
             // and iGroup ends up as the clicked row's index on this page.
             foreach (Control ctrl in FLPanelPreview.Controls)
             {
-                if (ctrl == (Control)sender)
+                if (ctrl == sender)
                 {
                     ctrl.BackColor = PanelCurrentItemColor;
                     iGroup = previewGroup;
@@ -116,7 +116,7 @@ namespace FileMany
         private void ComboPreviewSize_SelectedIndexChanged(object sender, EventArgs e)
         {
             string[] sep = new string[] { " ", "x" };
-            string[] wh = ComboPreviewSize.Text.Split(sep, StringSplitOptions.RemoveEmptyEntries); ;
+            string[] wh = ComboPreviewSize.Text.Split(sep, StringSplitOptions.RemoveEmptyEntries);
             Settings.Default.PreviewWidth = int.Parse(wh[0]);
             Settings.Default.PreviewHeight = int.Parse(wh[1]);
 
@@ -129,7 +129,7 @@ namespace FileMany
             for (int i = 0; i < ComboPreviewSize.Items.Count; i++)
             {
                 string[] sep = new string[] { " ", "x" };
-                string[] wh = ((string)ComboPreviewSize.Items[i]).Split(sep, StringSplitOptions.RemoveEmptyEntries); ;
+                string[] wh = ((string)ComboPreviewSize.Items[i]).Split(sep, StringSplitOptions.RemoveEmptyEntries);
 
                 if ((Settings.Default.PreviewWidth == int.Parse(wh[0])) &&
                     (Settings.Default.PreviewHeight == int.Parse(wh[1])))
@@ -957,7 +957,7 @@ namespace FileMany
         {
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if ((string)tempRow.Cells[1].Value == item)
+                if ((string)tempRow.Cells[(int)FolderListCol.path].Value == item)
                 {
                     return true;
                 }
@@ -969,7 +969,7 @@ namespace FileMany
             int iRet = -1;
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if (String.Compare((string)tempRow.Cells[1].Value, item, true) == 0)
+                if (String.Compare((string)tempRow.Cells[(int)FolderListCol.path].Value, item, true) == 0)
                 {
                     iRet = tempRow.Index;
                     break;
@@ -983,7 +983,7 @@ namespace FileMany
             int iRet = -1;
             foreach (DataGridViewRow tempRow in DGVFolderIgnore.Rows)
             {
-                if (String.Compare((string)tempRow.Cells[1].Value, item, true) == 0)
+                if (String.Compare((string)tempRow.Cells[(int)FolderIgnoreListCol.path].Value, item, true) == 0)
                 {
                     iRet = tempRow.Index;
                     break;
@@ -997,7 +997,7 @@ namespace FileMany
             int iRet = -1;
             foreach (DataGridViewRow tempRow in DGVFolderLock.Rows)
             {
-                if (String.Compare((string)tempRow.Cells[1].Value, item, true) == 0)
+                if (String.Compare((string)tempRow.Cells[(int)FolderLockListCol.path].Value, item, true) == 0)
                 {
                     iRet = tempRow.Index;
                     break;
@@ -1008,7 +1008,7 @@ namespace FileMany
 
         public void AddFolder(string folder)
         {
-            tabControl1.SelectedIndex = 0;
+            tabControl1.SelectedIndex = (int)TabIndex.Folder;
 
             // A doubled separator after a drive letter is folded to one, so "C:\\" and "C:\" are
             // treated as the same folder.
@@ -1024,7 +1024,7 @@ namespace FileMany
             // separator keeps "C:\ab" from matching "C:\a".
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if (((string)tempRow.Cells[1].Value).Replace('/', '\\').IndexOf(folder.Replace('/', '\\').TrimEnd('\\') + @"\", StringComparison.CurrentCultureIgnoreCase) == 0)
+                if (((string)tempRow.Cells[(int)FolderListCol.path].Value).Replace('/', '\\').IndexOf(folder.Replace('/', '\\').TrimEnd('\\') + @"\", StringComparison.CurrentCultureIgnoreCase) == 0)
                 {
                     delList.Add(iSearch);
                 }
@@ -1110,7 +1110,7 @@ namespace FileMany
 
             foreach (DataGridViewRow tempRow in DGVFolder.Rows)
             {
-                if (((string)tempRow.Cells[1].Value).Replace('/', '\\').IndexOf(tempFolder) >= 0)
+                if (((string)tempRow.Cells[(int)FolderListCol.path].Value).Replace('/', '\\').IndexOf(tempFolder) >= 0)
                 {
                     return true;
                 }
@@ -1128,11 +1128,11 @@ namespace FileMany
             {
                 IniFile.FolderInfo newFolder =
                     new IniFile.FolderInfo(
-                        (bool)tempRow.Cells[0].Value,
-                        (string)tempRow.Cells[1].Value,
-                        (bool)tempRow.Cells[2].Value,
-                        (bool)tempRow.Cells[3].Value,
-                        (bool)tempRow.Cells[4].Value);
+                        (bool)tempRow.Cells[(int)SearchFolderColumn.Search].Value,
+                        (string)tempRow.Cells[(int)SearchFolderColumn.Folder].Value,
+                        (bool)tempRow.Cells[(int)SearchFolderColumn.Lock].Value,
+                        (bool)tempRow.Cells[(int)SearchFolderColumn.Delete].Value,
+                        (bool)tempRow.Cells[(int)SearchFolderColumn.SubFolder].Value);
                 IniFile.project.Folders.Add(newFolder);
             }
             IniFile.project.FoldersIgnore = new List<IniFile.FolderIgnoreInfo>();
@@ -1140,8 +1140,8 @@ namespace FileMany
             {
                 IniFile.FolderIgnoreInfo newFolder =
                     new IniFile.FolderIgnoreInfo(
-                        (bool)tempRow.Cells[0].Value,
-                        (string)tempRow.Cells[1].Value);
+                        (bool)tempRow.Cells[(int)FolderIgnoreListCol.use].Value,
+                        (string)tempRow.Cells[(int)FolderIgnoreListCol.path].Value);
                 IniFile.project.FoldersIgnore.Add(newFolder);
             }
             IniFile.project.FoldersLock = new List<IniFile.FolderLockInfo>();
@@ -1149,8 +1149,8 @@ namespace FileMany
             {
                 IniFile.FolderLockInfo newFolder =
                     new IniFile.FolderLockInfo(
-                        (bool)tempRow.Cells[0].Value,
-                        (string)tempRow.Cells[1].Value);
+                        (bool)tempRow.Cells[(int)FolderLockListCol.use].Value,
+                        (string)tempRow.Cells[(int)FolderLockListCol.path].Value);
                 IniFile.project.FoldersLock.Add(newFolder);
             }
             IniFile.UpdateProject(IniFile.project);
@@ -1184,8 +1184,7 @@ namespace FileMany
 
         private void listBoxFolder_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Delete:
                 case Keys.Back:
@@ -1197,8 +1196,7 @@ namespace FileMany
 
         private void DGVFolder_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Delete:
                 case Keys.Back:
