@@ -234,18 +234,18 @@ namespace FileMany
             string[] separator = IniFile.getSeparator(pattern, patternEnable);
             // Entries and their "1"/"0" flags are matched by position. The i-th flag belongs to
             // the i-th non-empty entry.
-            string[] strings = pattern.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-            string[] stringsEnable = patternEnable.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+            string[] wildcards = pattern.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+            string[] wildcardEnables = patternEnable.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 
             //ウインドウカードアイコン作成
             tree.ImageList = new ImageList();
 
             //ウィンドウカードツリー追加
             int i = 0;
-            foreach (string wildcard in strings)
+            foreach (string wildcard in wildcards)
             {
                 // Only the exact string "1" enables an entry. Anything else loads it unchecked.
-                AddWildCard(tree, wildcard, stringsEnable[i++] == "1");
+                AddWildCard(tree, wildcard, wildcardEnables[i++] == "1");
             }
         }
 
@@ -284,14 +284,14 @@ namespace FileMany
             // This is called after a label edit. If the trimmed text already names another node,
             // the edited node is removed as a duplicate. If it is this node itself, it is kept as
             // is.
-            string oldName = node.Text;
-            if (!string.IsNullOrEmpty(oldName))
+            string newName = node.Text;
+            if (!string.IsNullOrEmpty(newName))
             {
-                oldName = oldName.Trim();
-                if (tree.Nodes.Find(oldName, true).Length != 0)
+                newName = newName.Trim();
+                if (tree.Nodes.Find(newName, true).Length != 0)
                 {
                     //既存(同一枝チェック)
-                    if (tree.Nodes.Find(oldName, true)[0] == node)
+                    if (tree.Nodes.Find(newName, true)[0] == node)
                     {
                         return;
                     }
@@ -299,14 +299,14 @@ namespace FileMany
                 else 
                 {
                     //存在しないので編集
-                    node.Text = oldName;
-                    node.Name = oldName;
+                    node.Text = newName;
+                    node.Name = newName;
 
                     //特例
-                    if (oldName != "*" && oldName != "*.*") 
+                    if (newName != "*" && newName != "*.*") 
                     {
                         //アイコン取得
-                        string ext = Path.GetExtension(oldName);
+                        string ext = Path.GetExtension(newName);
                         // A pattern without an extension keeps its name but gets no new icon, and
                         // its check state is left as set when it was created.
                         if (!string.IsNullOrEmpty(ext))

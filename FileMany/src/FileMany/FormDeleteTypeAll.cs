@@ -30,8 +30,8 @@ namespace FileMany
             {
                 _radios[i] = new RadioButton() { Text = texts[i], Location = new Point(24, 36 + i * 24), Size = new Size(420, 22), AutoEllipsis = true };
             }
-            IniFile.ProjectIniInfo p = IniFile.project;
-            _radios[p.DeleteMove ? 4 : p.DeleteSafety ? (p.DeleteSafetyAlgo == 1 ? 3 : 2) : p.DeleteNormal ? 1 : 0].Checked = true;
+            IniFile.ProjectIniInfo project = IniFile.project;
+            _radios[project.DeleteMove ? 4 : project.DeleteSafety ? (project.DeleteSafetyAlgo == 1 ? 3 : 2) : project.DeleteNormal ? 1 : 0].Checked = true;
 
             Label label = new Label() { Text = Resource.DeleteTypeAllLabel, Location = new Point(12, 12), AutoSize = true };
             Button buttonOK = new Button() { Text = "OK", Location = new Point(264, 164), Size = new Size(90, 26), DialogResult = DialogResult.OK };

@@ -14,9 +14,9 @@ namespace FileMany
         /// <summary>
         /// 初期化
         /// </summary>
-        public FormShutDown(PowerSelect p)
+        public FormShutDown(PowerSelect power)
         {
-            string action = p == PowerSelect.powerSuspend ? Resource.PowerSuspend : p == PowerSelect.powerHibernate ? Resource.ShutDownHibernate : Resource.PowerShutDown;
+            string action = power == PowerSelect.powerSuspend ? Resource.PowerSuspend : power == PowerSelect.powerHibernate ? Resource.ShutDownHibernate : Resource.PowerShutDown;
             Label label = new Label() { Location = new Point(12, 12), Size = new Size(296, 40) };
             Button buttonOK = new Button() { Text = Resource.ShutDownNow, Location = new Point(122, 62), Size = new Size(90, 26), DialogResult = DialogResult.OK };
             Button buttonCancel = new Button() { Text = Resource.Cancel, Location = new Point(218, 62), Size = new Size(90, 26), DialogResult = DialogResult.Cancel };
