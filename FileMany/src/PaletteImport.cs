@@ -6,26 +6,26 @@ public static class PaletteImport
     {
 /**********************************************************ColorIterator begins here**********************************************/
 	//reads a palette from the stream and gives you system.drawing.colors until it runs out.
-	public static IEnumerable<Color> ColorIterator(Stream asy)
+	public static IEnumerable<Color> ColorIterator(Stream stream)
 	{
-	int atc;
+	int count;
 	// bit 7 of ata.asl picks 256 entries, otherwise 16.
 	if ((ata.asl & 128) == 128)
 	{
-	atc = 256;
+	count = 256;
 	}else{
-	atc = 16;
+	count = 16;
 	}
 	// three bytes per entry, so 256 entries read 768 bytes and 16 read 48.
-	var atd = new byte[atc * 3];
-  	asy.Read(atd, 0, atd.Length);
-  	for (var ate = 0; ate < atc; ate++) 
+	var data = new byte[count * 3];
+  	stream.Read(data, 0, data.Length);
+  	for (var i = 0; i < count; i++) 
 	{
-    var atf = atd[ate * 3 + 0]; 
-    var atg = atd[ate * 3 + 1]; 
-    var ath = atd[ate * 3 + 2]; 
-    var asv = Color.FromArgb(255, atg, atf, ath);
-    yield return asv;
+    var green = data[i * 3 + 0]; 
+    var red = data[i * 3 + 1]; 
+    var blue = data[i * 3 + 2]; 
+    var color = Color.FromArgb(255, red, green, blue);
+    yield return color;
 	}
 	}
 /**********************************************************ColorIterator ends here**********************************************/

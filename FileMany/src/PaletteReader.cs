@@ -6,16 +6,16 @@ public static class PaletteReader {
     /// <summary>
     /// Iterator: the stream is read only when enumeration begins.
     /// </summary>
-    public static IEnumerable<Color> ReadColors(Stream stream, byte packedFields) {
+    public static IEnumerable<Color> ReadColors(Stream stream, byte mode) {
         // Top bit set gives 256 entries, else 16.
-        int count = ((packedFields & 128) == 128) ? 256 : 16;
+        int count = ((mode & 128) == 128) ? 256 : 16;
         byte[] table = new byte[count * 3];
         stream.Read(table, 0, table.Length);
         for (int i = 0; i < count; i++) {
-            byte first = table[i * 3];
-            byte second = table[i * 3 + 1];
-            byte third = table[i * 3 + 2];
-            yield return Color.FromArgb(255, second, first, third);
+            byte green = table[i * 3];
+            byte red = table[i * 3 + 1];
+            byte blue = table[i * 3 + 2];
+            yield return Color.FromArgb(255, red, green, blue);
         }
     }
 }

@@ -54,8 +54,8 @@ namespace FileMany
 
             // Element 0 is the executable path, so any count above one means at least one switch
             // or value was passed.
-            string[] LineArgs = Environment.GetCommandLineArgs();
-            if (LineArgs.Length > 1)
+            string[] args = Environment.GetCommandLineArgs();
+            if (args.Length > 1)
             {
                 Enable = true;
             }
@@ -64,40 +64,39 @@ namespace FileMany
                 return;
             }
 
-            for (int i = 0; i < LineArgs.Length; i++)
+            for (int i = 0; i < args.Length; i++)
             {
                 // Switches match without regard to case; unknown tokens, including the values
                 // already consumed, are skipped.
-                string s = LineArgs[i].ToLower();
-                if (s != "-project" &&
-                    s != "-folder" &&
-                    s != "-hide" &&
-                    s != "-exit" &&
-                    s != "-output" &&
-                    s != "-delete")
+                string arg = args[i].ToLower();
+                if (arg != "-project" &&
+                    arg != "-folder" &&
+                    arg != "-hide" &&
+                    arg != "-exit" &&
+                    arg != "-output" &&
+                    arg != "-delete")
                 {
                     continue;
                 }
 
                 // A switch that takes a value but ends the line has none, and is skipped.
-                if ((s == "-project" || s == "-folder" || s == "-output") && i + 1 >= LineArgs.Length)
+                if ((arg == "-project" || arg == "-folder" || arg == "-output") && i + 1 >= args.Length)
                 {
                     break;
                 }
 
-                switch (s)
+                switch (arg)
                 {
                     case "-project":
                         //工程从参数二开始，表示要打开的工程
-                        Project = (LineArgs[++i]);
+                        Project = (args[++i]);
                         break;
                     case "-folder":
                         // Several folders go in one token separated by semicolons, e.g.
                         // "C:\a;;D:\b" gives two folders because empty entries are dropped.
-                        string folderlist = LineArgs[++i];
-                        string[] folders = folderlist.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                        string folderlist = args[++i];
                         // A repeated "-folder" replaces the earlier list rather than adding to it.
-                        Folders = folders;
+                        Folders = folderlist.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                         break;
                     case "-hide":
                         Hide = true;
@@ -106,7 +105,7 @@ namespace FileMany
                         Exit = true;
                         break;
                     case "-output":
-                        FileName = (LineArgs[++i]);
+                        FileName = (args[++i]);
                         break;
                     case "-delete":
                         Delete = true;

@@ -77,12 +77,12 @@ namespace FileMany
             { }
             ShowConsole();
             IntPtr handle = GetStdHandle(STD_INPUT_HANDLE);
-            uint flag;
-            GetConsoleMode(handle, out flag);
+            uint mode;
+            GetConsoleMode(handle, out mode);
             // Quick Edit mode pauses console output while the user selects text, which would stall
             // the writing thread.
-            flag &= ~QUICK_EDIT_MODE;
-            SetConsoleMode(handle, flag);
+            mode &= ~QUICK_EDIT_MODE;
+            SetConsoleMode(handle, mode);
             // Closing a console window ends the whole process, so the close item is removed from
             // its system menu.
             DisableCloseButton();
@@ -157,8 +157,8 @@ namespace FileMany
 
             // The old parent is kept so undockIt can hand the window back.
             hWndOriginalParent = SetParent(hWndDocked, FormMain._this.Handle);
-            FormMain._this.SizeChanged += new EventHandler(Panel1_Resize);
-            Panel1_Resize(new object(), new EventArgs());
+            FormMain._this.SizeChanged += new EventHandler(MainForm_SizeChanged);
+            MainForm_SizeChanged(new object(), new EventArgs());
         }
 
         private static void undockIt()
@@ -166,7 +166,7 @@ namespace FileMany
             SetParent(hWndDocked, hWndOriginalParent);
         }
 
-        private static void Panel1_Resize(object sender, EventArgs e)
+        private static void MainForm_SizeChanged(object sender, EventArgs e)
         {
             // Keeps the docked window filling the main form each time the form is resized.
             MoveWindow(hWndDocked, 0, 0, FormMain._this.Width, FormMain._this.Height, true);

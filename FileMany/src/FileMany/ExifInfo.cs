@@ -14,7 +14,7 @@ namespace FileMany
     class ExifInfo
     {
         private string _filename;
-        private int[] _pils;
+        private int[] _propertyIds;
         private Bitmap _bmp;
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace FileMany
                 // the lists shorter or empty.
                 _bmp = new Bitmap(_filename);
 
-                _pils = _bmp.PropertyIdList;
+                _propertyIds = _bmp.PropertyIdList;
 
                 _listValue.Add(_bmp.Width.ToString() + " * " + _bmp.Height.ToString());
                 _listName.Add(Resource.ExifResolution);
@@ -42,10 +42,10 @@ namespace FileMany
                 _listValue.Add(this.GetValue(0x9003));
                 _listName.Add(Resource.ExifDateTaken);
 
-                string exifname = this.GetValue(0x829d);
+                string fNumber = this.GetValue(0x829d);
                 // The aperture is shown with an "F" prefix, e.g. 2.8 becomes "F2.8", but an absent
                 // tag stays an empty string.
-                _listValue.Add(String.IsNullOrEmpty(exifname) ? "" : ("F" + exifname));
+                _listValue.Add(String.IsNullOrEmpty(fNumber) ? "" : ("F" + fNumber));
                 _listName.Add(Resource.ExifFValue);
 
                 _listValue.Add(this.GetValue(0x8827));
@@ -80,7 +80,7 @@ namespace FileMany
             {
                 // PropertyIdList and PropertyItems share the same order, so the id's position
                 // indexes the item directly.
-                int index = Array.IndexOf(_pils, tagID);
+                int index = Array.IndexOf(_propertyIds, tagID);
                 if (index >= 0)
                 {
                     PropertyItem pi = _bmp.PropertyItems[index];

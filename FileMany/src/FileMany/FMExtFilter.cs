@@ -78,7 +78,7 @@ namespace FileMany
             this.DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(FMExtFilter_DrawColumnHeader);
             this.DrawSubItem += new DrawListViewSubItemEventHandler(FMExtFilter_DrawSubItem);
 
-            this.MouseDown += new MouseEventHandler(FMExtFilter_MouseClick);
+            this.MouseDown += new MouseEventHandler(FMExtFilter_MouseDown);
             this.MouseDoubleClick += new MouseEventHandler(FMExtFilter_MouseDoubleClick);
 
             this.ColumnWidthChanging += new ColumnWidthChangingEventHandler(FMExtFilter_ColumnWidthChanging);
@@ -94,7 +94,7 @@ namespace FileMany
             }
         }
 
-        private void FMExtFilter_MouseClick(object sender, MouseEventArgs e)
+        private void FMExtFilter_MouseDown(object sender, MouseEventArgs e)
         {
             ListViewItem item = ((ListView)sender).GetItemAt(e.X, e.Y);
             // Only a click in the first 16 pixels of the row toggles the check.
@@ -105,8 +105,7 @@ namespace FileMany
                 if (FormMain._this.checkBoxFilter.Checked)
                     return;
 
-                bool check = !_checks[item.Index];
-                this.Check(item.Index, check);
+                this.Check(item.Index, !_checks[item.Index]);
 
                 return;
             }
@@ -178,8 +177,8 @@ namespace FileMany
                 #region "横向滚动条处理"
                 Win32.SCROLLINFO scroll_info = new Win32.SCROLLINFO();
                 scroll_info.cbSize = (uint)Marshal.SizeOf(scroll_info);
-                scroll_info.fMask = (uint)Win32.SIF_POS;
-                Win32.GetScrollInfo(this.Handle, (int)Win32.SB_HORZ, ref scroll_info);
+                scroll_info.fMask = Win32.SIF_POS;
+                Win32.GetScrollInfo(this.Handle, Win32.SB_HORZ, ref scroll_info);
 
                 // The check box is drawn at a fixed x minus the horizontal scroll position, so it
                 // moves with the scrolled content.
@@ -229,18 +228,18 @@ namespace FileMany
         {
             // Icons are loaded lazily the first time a row is requested and cached by extension.
             string ext = this._exts[e.ItemIndex];
-            int iiUp = -1;
+            int imageIndex = -1;
 
             if (!String.IsNullOrEmpty(ext))
             {
-                iiUp = this._listExtIcon.IndexOf(ext);
+                imageIndex = this._listExtIcon.IndexOf(ext);
 
-                if (iiUp == -1)
+                if (imageIndex == -1)
                 {
                     Icon icon = ToolFunction.GetSmallIconByExtension(ext);
                     this.SmallImageList.Images.Add(icon);
                     this._listExtIcon.Add(ext);
-                    iiUp = this._listExtIcon.Count - 1;
+                    imageIndex = this._listExtIcon.Count - 1;
                 }
             }
 
@@ -249,7 +248,7 @@ namespace FileMany
                                  ToolFunction.GetTypeName(this._exts[e.ItemIndex])
                                };
 
-            this._lvItem = new ListViewItem(subitem, iiUp);
+            this._lvItem = new ListViewItem(subitem, imageIndex);
             e.Item = this._lvItem;
         }
 
@@ -288,11 +287,11 @@ namespace FileMany
                 // the list.
                 exts = exts.ToLower();
 
-                string[] ts = { "|" };
-                string[] s = exts.Split(ts, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string ex in s)
+                string[] separators = { "|" };
+                string[] extList = exts.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string ext in extList)
                 {
-                    _exts.Add(ex);
+                    _exts.Add(ext);
                     _checks.Add(false);
                 }
                 // Only _exts is sorted; all checks are false at this point, so _checks stays

@@ -83,9 +83,9 @@ namespace FileMany
 
                     foreach (DirectoryInfo d in di.GetDirectories())
                     {
-                        ListViewItem sub = new ListViewItem(
+                        ListViewItem item = new ListViewItem(
                             new string[] { d.Name, d.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), "<DIR>", "" }, 0) { Tag = -1L };
-                        this.Items.Add(sub);
+                        this.Items.Add(item);
                     }
 
                     // Starts at the last image index so the first new icon added becomes Count -
@@ -110,9 +110,9 @@ namespace FileMany
                         }
 
                         
-                        ListViewItem sub = new ListViewItem(
+                        ListViewItem item = new ListViewItem(
                             new string[] { f.Name, f.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"), f.Extension, ToolFunction.GetSizeString(f.Length) }, imageListIndex) { Tag = f.Length };
-                        this.Items.Add(sub);
+                        this.Items.Add(item);
                     }
                 }
             }
@@ -146,26 +146,26 @@ namespace FileMany
 
         public int Compare(object x, object y)
         {
-            string x_String = ((ListViewItem)x).SubItems[col].Text;
-            string y_String = ((ListViewItem)y).SubItems[col].Text;
+            string xText = ((ListViewItem)x).SubItems[col].Text;
+            string yText = ((ListViewItem)y).SubItems[col].Text;
 
             // Sorting by the type column keeps directories together at one end in either direction
             // by replacing "<DIR>" with a value that sorts first once the result is negated.
             if (col == 2)
             {
-                if (x_String == "<DIR>" && y_String != "<DIR>")
+                if (xText == "<DIR>" && yText != "<DIR>")
                 {
-                    x_String = (sort == SortOrder.Ascending) ? "." : "z";
+                    xText = (sort == SortOrder.Ascending) ? "." : "z";
                 }
 
-                if (x_String != "<DIR>" && y_String == "<DIR>")
+                if (xText != "<DIR>" && yText == "<DIR>")
                 {
-                    y_String = (sort == SortOrder.Ascending) ? "." : "z";
+                    yText = (sort == SortOrder.Ascending) ? "." : "z";
                 }
             }
 
             // Sizes are compared by the length kept in each row's Tag, folders (-1) before files.
-            int value = col == 3 ? ((long)((ListViewItem)x).Tag).CompareTo((long)((ListViewItem)y).Tag) : string.Compare(x_String, y_String);
+            int value = col == 3 ? ((long)((ListViewItem)x).Tag).CompareTo((long)((ListViewItem)y).Tag) : string.Compare(xText, yText);
 
             if (sort == SortOrder.Ascending)
             {

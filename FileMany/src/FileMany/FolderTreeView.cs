@@ -263,12 +263,12 @@ namespace FileMany
         }
 
         /// <summary>
-        /// The parents of node take their checks from the list again: all of them when b is set,
+        /// The parents of node take their checks from the list again: all of them when allParents is set,
         /// else the direct parent. Their partial state is drawn from the list.
         /// </summary>
-        public void UpdateParentCheck(TreeNode node, bool b)
+        public void UpdateParentCheck(TreeNode node, bool allParents)
         {
-            for (TreeNode parent = node.Parent; parent != null; parent = b ? parent.Parent : null)
+            for (TreeNode parent = node.Parent; parent != null; parent = allParents ? parent.Parent : null)
             {
                 parent.Checked = FormMain._this.IsHitDGVFolder(parent.Name);
             }
@@ -277,9 +277,9 @@ namespace FileMany
 
         /// <summary>
         /// Expands the tree down to the folder that holds fullname (or is it), and selects that
-        /// folder when b is set.
+        /// folder when selectFolder is set.
         /// </summary>
-        public void ExpandTree(string fullname, bool b)
+        public void ExpandTree(string fullname, bool selectFolder)
         {
             TreeNode found = null;
             TreeNodeCollection nodes = Nodes;
@@ -306,7 +306,7 @@ namespace FileMany
                 found.Expand();
                 nodes = found.Nodes;
             }
-            if (found != null && b)
+            if (found != null && selectFolder)
             {
                 SelectedNode = found;
                 found.EnsureVisible();

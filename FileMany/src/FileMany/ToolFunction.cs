@@ -182,7 +182,7 @@ namespace FileMany
 		}
 
 		// 関連ファイルからコマンドを得る
-		static public string FindAssociatedExecutableFile(string fileName, string extra)
+		static public string FindAssociatedExecutableFile(string fileName, string verb)
 		{
 			string command = "";
 			try
@@ -197,7 +197,7 @@ namespace FileMany
 				string key = (string)hKey.GetValue(String.Empty);
 				hKey.Close();
 
-				hKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(string.Format(@"{0}\shell\{1}\command", key, extra));
+				hKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(string.Format(@"{0}\shell\{1}\command", key, verb));
 				if (hKey == null)
 				{
 					throw (new System.Exception("not found"));
@@ -412,9 +412,8 @@ namespace FileMany
 		// 拡張子の関連付けアイコンを得る
 		static public Icon GetSmallIconByExtension(string extension)
 		{
-			string extid = extension;
 			SHFILEINFO shfi = new SHFILEINFO();
-			IntPtr ret = SHGetFileInfo(extid, 0, ref shfi, (uint)Marshal.SizeOf(shfi), SHGFI.SHGFI_ICON|SHGFI.SHGFI_SMALLICON|SHGFI.SHGFI_USEFILEATTRIBUTES);
+			IntPtr ret = SHGetFileInfo(extension, 0, ref shfi, (uint)Marshal.SizeOf(shfi), SHGFI.SHGFI_ICON|SHGFI.SHGFI_SMALLICON|SHGFI.SHGFI_USEFILEATTRIBUTES);
 			if (ret == IntPtr.Zero)
 			{
 				return null;
@@ -752,14 +751,14 @@ namespace FileMany
 				new object[] { true });
 		}
 
-		public static string GetDriveVolumeName(string drives)
+		public static string GetDriveVolumeName(string drive)
 		{
 			uint serialnumber;
 			uint maxfilenamelen;
 			uint volflags;
 			System.Text.StringBuilder volumeName = new System.Text.StringBuilder(256);
 			System.Text.StringBuilder fileSystemName = new System.Text.StringBuilder(256);
-			if (Win32.GetVolumeInformation(drives, volumeName, (uint)(volumeName.Capacity - 1), out serialnumber, out maxfilenamelen, out volflags, fileSystemName, (uint)(fileSystemName.Capacity - 1)))
+			if (Win32.GetVolumeInformation(drive, volumeName, (uint)(volumeName.Capacity - 1), out serialnumber, out maxfilenamelen, out volflags, fileSystemName, (uint)(fileSystemName.Capacity - 1)))
 			{
 				return volumeName.ToString();
 			}

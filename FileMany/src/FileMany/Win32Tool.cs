@@ -257,11 +257,11 @@ namespace FileMany
         [DllImport("Win32Tool.dll")]
         public static extern void InitialFolderSelect(
             [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 1)] string[] notDelFolders,
-            [MarshalAs(UnmanagedType.I4)] int len2);
+            [MarshalAs(UnmanagedType.I4)] int len);
         [DllImport("Win32Tool.dll")]
         public static extern void SetPreviewExt(
             [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 1)] string[] exts,
-            [MarshalAs(UnmanagedType.I4)] int len1);
+            [MarshalAs(UnmanagedType.I4)] int len);
         [DllImport("Win32Tool.dll")]
         public static extern void ResetPreviewItems();
         [DllImport("Win32Tool.dll")]
