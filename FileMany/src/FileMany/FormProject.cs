@@ -45,9 +45,9 @@ namespace FileMany
         void UpdateList(int index)
         {
             listBox.Items.Clear();
-            foreach (string str in IniFile.GetProjectList())
+            foreach (string projectName in IniFile.GetProjectList())
             {
-                listBox.Items.Add(str);
+                listBox.Items.Add(projectName);
             }
             listBox.SelectedIndex = Math.Min(index, listBox.Items.Count - 1);
         }

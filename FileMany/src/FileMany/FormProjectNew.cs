@@ -56,9 +56,9 @@ namespace FileMany
                 return false;
             }
             int i = 0;
-            foreach (string str in IniFile.GetProjectList())
+            foreach (string projectName in IniFile.GetProjectList())
             {
-                if (i != self && string.Compare(str, name, true) == 0)
+                if (i != self && string.Compare(projectName, name, true) == 0)
                 {
                     MessageBox.Show(owner, Resource.ProjectNameExists, Resource.ProjectCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
